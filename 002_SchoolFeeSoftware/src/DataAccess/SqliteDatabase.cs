@@ -1,0 +1,803 @@
+    namespace DataAccess
+    {
+        // required for SQLITE database & commands
+
+        using System.Data.SQLite;
+
+        using System;
+        using System.Data;
+
+        /// <summary>
+        /// Wraps one SQLite connection that all methods share. Callers open it with OpenConnection
+        /// and release it with CloseConnection. Every query and insert runs on that single
+        /// connection, with its SQL text and parameter names taken from Resources.StringTable by
+        /// number.
+        /// </summary>
+        internal class SqliteDatabase
+        {
+            //---------------------------------------------------------------
+            // The Objects that handle the connection
+
+            private SQLiteConnection _connection;
+
+
+            //--- CONSTRUCTOR ------------
+            public SqliteDatabase()
+            {
+                // The connection is created here but not opened. Its settings come entirely from
+                // string-table entry 0.
+                var connectionString = Resources.StringTable.Get(0);
+                _connection = new SQLiteConnection(connectionString);
+            }
+
+            /// <summary>
+            /// Returns true only when the query succeeds and returns no rows for groupId. The
+            /// connection must already be open, because this method neither opens nor closes it.
+            /// </summary>
+            public bool IsRecordMissing(int groupId)
+            {
+                bool missing = false;
+                DataTable table = new System.Data.DataTable();
+
+                try
+                {
+
+                    string sql = Resources.StringTable.Get(138);
+
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
+
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                    adapter.Fill(table);
+                    // When the query fails, the catch leaves missing false, so an error reads as
+                    // "present" here. That is the opposite of what RecordExists reports when it
+                    // fails.
+                    if (table.Rows.Count == 0)
+                    {
+                        missing = true;
+                    }
+
+                }
+                catch (SQLiteException ex)
+                {
+
+                }
+
+                return missing;
+            }
+
+            /// <summary>
+            /// Returns true only when the lookup by itemId succeeds and returns no rows.
+            /// </summary>
+            public bool IsRecordAbsent(int itemId)
+            {
+                bool missing = false;
+                DataTable table = new System.Data.DataTable();
+
+                try
+                {
+
+                    string sql = Resources.StringTable.Get(300);
+
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(442), itemId));
+
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                    adapter.Fill(table);
+                    // Same rule as IsRecordMissing: a failed query leaves missing false, so errors
+                    // read as "present".
+                    if (table.Rows.Count == 0)
+                    {
+                        missing = true;
+                    }
+
+                }
+                catch (SQLiteException ex)
+                {
+
+                }
+
+                return missing;
+            }
+
+            /// <summary>
+            /// Opens the connection only when it is closed, so calling this again while the
+            /// connection is open does nothing. Returns an empty string on success, or a prefixed
+            /// error message. It never throws.
+            /// </summary>
+            public string OpenConnection()
+            {
+                string result = "";
+                // We start by connecting to a  database.
+                try
+                {
+                    // The connection is assigned in the constructor, so this check only matters if
+                    // the field is later cleared.
+                    if (_connection != null)
+                    {
+                        if (_connection.State == ConnectionState.Closed)
+                        {
+                            _connection.Open();
+                        }
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    result = Resources.StringTable.Get(470) + ex.Message;
+                }
+
+                return result;
+            }
+
+            /// <summary>
+            /// Logs a status change for groupId with the current local time. Like every Log and
+            /// Insert method here, it returns "" on success and a prefixed message on any
+            /// exception, so callers must check the returned string rather than catch.
+            /// </summary>
+            public string LogStatusChange (int groupId)
+            {
+
+                string result = "";
+                try
+                {
+                    // Every timestamp in this class uses the same format, string-table entry 546.
+                    // If that format changes, stored values will no longer compare or sort against
+                    // older rows.
+                    string timestamp = System.DateTime.Now.ToString(Resources.StringTable.Get(546));
+
+                    string sql = Resources.StringTable.Get(570);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(736), timestamp));
+                    command.ExecuteNonQuery();
+                }
+                catch (System.Exception ex)
+                {
+                    result = Resources.StringTable.Get(764) + ex.Message;
+
+                }
+
+                return result;
+            }
+
+            public string LogStatusUpdate(int referenceId)
+            {
+
+                string result = "";
+                try
+                {
+                    string timestamp = System.DateTime.Now.ToString(Resources.StringTable.Get(546));
+
+                    string sql = Resources.StringTable.Get(838);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(992), referenceId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(736), timestamp));
+                    command.ExecuteNonQuery();
+                }
+                catch (System.Exception ex)
+                {
+                    result = Resources.StringTable.Get(1010) + ex.Message;
+
+                }
+
+                return result;
+
+            }
+
+            public string LogAction(int itemId)
+            {
+
+                string result = "";
+                try
+                {
+                    string timestamp = System.DateTime.Now.ToString(Resources.StringTable.Get(546));
+
+                    string sql = Resources.StringTable.Get(1080);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(442), itemId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(736), timestamp));
+                    command.ExecuteNonQuery();
+                }
+                catch (System.Exception ex)
+                {
+                    result = Resources.StringTable.Get(1254) + ex.Message;
+
+                }
+
+                return result;
+            }
+
+
+            /// <summary>
+            /// Inserts one complete record. The same timestamp is bound to two parameters, so both
+            /// time columns start out equal.
+            /// </summary>
+            public string InsertFullRecord(int entryId
+                , int groupId
+                , int itemId
+                , int firstValue
+                , int secondValue
+                , int thirdValue
+                , int fourthValue
+                , string firstText
+                , string secondText
+                , string thirdText)
+            {
+                string result = "";
+                try
+                {
+                    // The time is taken once so that both timestamp parameters below hold an
+                    // identical value.
+                    string timestamp = System.DateTime.Now.ToString(Resources.StringTable.Get(546));
+                    string sql = Resources.StringTable.Get(1334);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1946), entryId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(442), itemId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1972), firstValue));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1990), secondValue));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2016), thirdValue));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2030), fourthValue));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2060), firstText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2086), secondText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2108), thirdText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2130), timestamp));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2160), timestamp));
+                    command.ExecuteNonQuery();
+                }
+                catch (System.Exception ex)
+                {
+                    result = Resources.StringTable.Get(2188) + ex.Message;
+
+                }
+
+                return result;
+            }
+
+
+
+            /// <summary>
+            /// Closes the connection only when it is in the Open state. A broken or connecting
+            /// state is left as it is.
+            /// </summary>
+            public void CloseConnection()
+            {
+                if (_connection != null)
+                {
+                    if (_connection.State == ConnectionState.Open)
+                    {
+                        _connection.Close();
+                    }
+                }
+            }
+
+            /// <summary>
+            /// Returns all rows from query 2260. On an SQLiteException it returns an empty table
+            /// rather than throwing, and the other Load methods follow the same rule.
+            /// </summary>
+            public DataTable LoadAllRows()
+            {
+
+                DataTable table = new System.Data.DataTable();
+                // Only SQLiteException is caught here, so other failures, such as an invalid
+                // operation on a connection that was never opened, reach the caller.
+                try
+                {
+                    string sql = Resources.StringTable.Get(2260);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                    adapter.Fill(table);
+                }
+                catch (SQLiteException ex)
+                {
+
+                }
+
+                return table;
+            }
+
+            public DataTable LoadActiveRows()
+            {
+
+                DataTable table = new System.Data.DataTable();
+                try
+                {
+
+                    string sql = Resources.StringTable.Get(2394);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                    adapter.Fill(table);
+
+                }
+                catch (SQLiteException ex)
+                {
+
+                }
+
+                return table;
+            }
+
+
+            public DataTable LoadSummaryRows()
+            {
+
+                DataTable table = new System.Data.DataTable();
+                try
+                {
+                    string sql = Resources.StringTable.Get(2518);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                    adapter.Fill(table);
+                }
+                catch (SQLiteException ex)
+                {
+
+                }
+
+                return table;
+            }
+
+            /// <summary>
+            /// Returns the rows matching entryId. An empty table means either no match or a failed
+            /// query.
+            /// </summary>
+            public DataTable LoadRowsById(int entryId)
+            {
+
+                DataTable table = new System.Data.DataTable();
+                try
+                {
+                    string sql = Resources.StringTable.Get(2734);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1946), entryId));
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                    adapter.Fill(table);
+                }
+                catch (SQLiteException ex)
+                {
+
+                }
+
+                return table;
+            }
+
+            /// <summary>
+            /// Returns the rows between two dates, for one group or for all groups. Both dates are
+            /// expected as fixed-width day, month, year text. They are reordered so that year comes
+            /// first, which lets text comparison in the query follow calendar order.
+            /// </summary>
+            public DataTable LoadRowsByDateRange(int groupId, string fromDate, string toDate)
+            {
+
+                DataTable table = new System.Data.DataTable();
+                try
+                {
+                    string sql = "";
+                    // A groupId of -1 selects the query that is not limited to one group. The
+                    // group parameter is still added below in both cases, so the -1 value is bound
+                    // even when the query text may not use it.
+                    if (groupId == -1)
+                    {
+                        sql = Resources.StringTable.Get(3186);
+                    }
+                    else
+                    {
+                        sql = Resources.StringTable.Get(3854);
+                    }
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
+                    // Converts a date written as dd?MM?yyyy into year, month, day order joined by
+                    // the separator from the string table. For example, "25/03/2024" becomes
+                    // "2024", "03" and "24"... the parts taken are characters 6 to 9 for the year,
+                    // 3 to 4 for the month and 0 to 1 for the day. The input must be at least 10
+                    // characters long. A shorter or null string throws, and the catch below does
+                    // not handle that exception, because it only catches SQLiteException.
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(4572), fromDate.Substring(6, 4) + Resources.StringTable.Get(4596) + fromDate.Substring(3, 2) + Resources.StringTable.Get(4596) + fromDate.Substring(0, 2)));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(4602), toDate.Substring(6, 4) + Resources.StringTable.Get(4596) + toDate.Substring(3, 2) + Resources.StringTable.Get(4596) + toDate.Substring(0, 2)));
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                    adapter.Fill(table);
+                }
+                catch (SQLiteException ex)
+                {
+
+                }
+
+                return table;
+            }
+
+            public DataTable LoadOpenRows()
+            {
+
+                DataTable table = new System.Data.DataTable();
+                try
+                {
+                    string sql = Resources.StringTable.Get(4622);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                    adapter.Fill(table);
+                }
+                catch (SQLiteException ex)
+                {
+
+                }
+
+                return table;
+
+            }
+
+            public DataTable LoadClosedRows()
+            {
+
+                DataTable table = new System.Data.DataTable();
+                try
+                {
+                    string sql = Resources.StringTable.Get(4784);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                    adapter.Fill(table);
+                }
+                catch (SQLiteException ex)
+                {
+
+                }
+
+                return table;
+            }
+
+            public DataTable LoadPendingRows()
+            {
+
+                DataTable table = new System.Data.DataTable();
+                try
+                {
+                    string sql = Resources.StringTable.Get(4956);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                    adapter.Fill(table);
+                }
+                catch (SQLiteException ex)
+                {
+
+                }
+
+                return table;
+            }
+
+            public DataTable LoadArchivedRows()
+            {
+
+                DataTable table = new System.Data.DataTable();
+                try
+                {
+                    string sql = Resources.StringTable.Get(5160);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                    adapter.Fill(table);
+                }
+                catch (SQLiteException ex)
+                {
+
+                }
+
+                return table;
+            }
+
+            /// <summary>
+            /// Returns the number of rows produced by string-table query 5252.
+            /// </summary>
+            public Int32 CountRows()
+            {
+
+                DataTable table = new System.Data.DataTable();
+                try
+                {
+                    string sql = Resources.StringTable.Get(5252);
+
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                    adapter.Fill(table);
+                }
+                catch (SQLiteException ex)
+                {
+
+                }
+                // This counts the rows that the query returned, not a value the query computed. If
+                // the query already returns a single aggregated row, the result is 1. On an
+                // SQLiteException the table stays empty and the result is 0.
+                return table.Rows.Count;
+
+            }
+
+            public DataTable LoadRecentRows()
+            {
+
+
+                DataTable table = new System.Data.DataTable();
+                try
+                {
+                    string sql = Resources.StringTable.Get(5342);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                    adapter.Fill(table);
+                }
+                catch (SQLiteException ex)
+                {
+
+                }
+
+                return table;
+            }
+
+            /// <summary>
+            /// Stores a free-text message with the current time. Returns "" on success or a
+            /// prefixed error.
+            /// </summary>
+            public string LogMessage(string message)
+            {
+
+                string result = "";
+                try
+                {
+                    string timestamp = System.DateTime.Now.ToString(Resources.StringTable.Get(546));
+
+                    string sql = Resources.StringTable.Get(5576);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(5716), message));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2160), timestamp));
+
+                    command.ExecuteNonQuery();
+                }
+                catch (System.Exception ex)
+                {
+                    result = Resources.StringTable.Get(5730) + ex.Message;
+
+                }
+
+                return result;
+            }
+
+            /// <summary>
+            /// Stores a message together with an integer value and the current time.
+            /// </summary>
+            public string LogDetail(string message, int value)
+            {
+
+                string result = "";
+                try
+                {
+                    string timestamp = System.DateTime.Now.ToString(Resources.StringTable.Get(546));
+                    string sql = Resources.StringTable.Get(5804);
+
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6020), message));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6042), value));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2160), timestamp));
+
+                    command.ExecuteNonQuery();
+                }
+                catch (System.Exception ex)
+                {
+                    result = Resources.StringTable.Get(6072) + ex.Message;
+
+                }
+
+                return result;
+
+            }
+
+            /// <summary>
+            /// Inserts a record built from the text fields, the group and the type, stamped with
+            /// the current time. The parameters are bound by name, so the order they are added in
+            /// does not have to match the argument order.
+            /// </summary>
+            public string InsertDetailedRecord(string firstText
+                , string secondText
+                , string thirdText
+                , string fourthText
+                , int groupId
+                , int typeId
+                , string noteText
+                , string extraText
+                )
+            {
+
+                string result = "";
+                try
+                {
+                    string timestamp = System.DateTime.Now.ToString(Resources.StringTable.Get(546));
+
+                    string sql = Resources.StringTable.Get(6152);
+
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6566), typeId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6580), firstText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6610), fourthText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6628), noteText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6640), secondText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6668), thirdText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6696), extraText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2160), timestamp));
+                    command.ExecuteNonQuery();
+                }
+                catch (System.Exception ex)
+                {
+                    result = Resources.StringTable.Get(6714) + ex.Message;
+
+                }
+
+                return result;
+            }
+
+
+            /// <summary>
+            /// Returns true when the query finds at least one row for this type and group pair.
+            /// </summary>
+            public bool RecordExists(int groupId, int typeId)
+            {
+                bool exists = false;
+
+                DataTable table = new System.Data.DataTable();
+
+                try
+                {
+
+                    string sql = Resources.StringTable.Get(6792);
+
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6566), typeId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
+
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                    adapter.Fill(table);
+                }
+                catch (SQLiteException ex)
+                {
+
+                }
+
+                // An SQLiteException leaves the table empty, so a failed query reads as "does not
+                // exist" and cannot be told apart from a real absence.
+                exists = (table.Rows.Count > 0 ? true : false);
+
+                return exists;
+            }
+
+            /// <summary>
+            /// Logs the removal of entryId with the current time. This only inserts a log row,
+            /// through query 6966.
+            /// </summary>
+            public string LogRemoval (int entryId)
+            {
+
+                string result = "";
+                try
+                {
+                    string timestamp = System.DateTime.Now.ToString(Resources.StringTable.Get(546));
+
+                    string sql = Resources.StringTable.Get(6966);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1946), entryId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(736), timestamp));
+                    command.ExecuteNonQuery();
+                }
+                catch (System.Exception ex)
+                {
+                    result = Resources.StringTable.Get(7138) + ex.Message;
+                }
+
+                return result;
+            }
+
+            public string LogComment(int groupId, string text)
+            {
+
+                string result = "";
+                try
+                {
+                    string timestamp = System.DateTime.Now.ToString(Resources.StringTable.Get(546));
+
+                    string sql = Resources.StringTable.Get(7224);
+
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(7408), text));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(736), timestamp));
+                    command.ExecuteNonQuery();
+                }
+                catch (System.Exception ex)
+                {
+                    result = Resources.StringTable.Get(7442) + ex.Message;
+
+                }
+
+                return result;
+            }
+
+            /// <summary>
+            /// Logs a change to itemId with its text and integer value, stamped with the current
+            /// time.
+            /// </summary>
+            public string LogChange(int itemId, string text, int value)
+            {
+                string result = "";
+                try
+                {
+                    string timestamp = System.DateTime.Now.ToString(Resources.StringTable.Get(546));
+
+                    string sql = Resources.StringTable.Get(7516);
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(442), itemId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(7774), text));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(7804), value));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(736), timestamp));
+                    command.ExecuteNonQuery();
+                }
+                catch (System.Exception ex)
+                {
+                    result = Resources.StringTable.Get(7836) + ex.Message;
+                }
+
+                return result;
+
+
+            }
+
+            /// <summary>
+            /// Same field set as InsertDetailedRecord plus entryId. It binds the timestamp under
+            /// name 736 rather than 2160, and reuses the same error prefix, 6714, so the two
+            /// failures produce the same message prefix.
+            /// </summary>
+            public string InsertExtendedLog(int entryId
+                , string firstText
+                , string secondText
+                , string thirdText
+                , string fourthText
+                , int groupId
+                , int typeId
+                , string noteText
+                , string extraText)
+            {
+
+
+                string result = "";
+                try
+                {
+                    string timestamp = System.DateTime.Now.ToString(Resources.StringTable.Get(546));
+
+                    string sql = Resources.StringTable.Get(7916);
+
+                    SQLiteCommand command = new SQLiteCommand(sql, _connection);
+
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1946), entryId));
+
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6566), typeId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6580), firstText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6610), fourthText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6628), noteText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6640), secondText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6668), thirdText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6696), extraText));
+
+
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(736), timestamp));
+
+                    command.ExecuteNonQuery();
+                }
+                catch (System.Exception ex)
+                {
+                    result = Resources.StringTable.Get(6714) + ex.Message;
+
+                }
+
+                return result;
+
+
+
+
+            }
+
+        }
+    }
