@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using E74JqdVLEKLdGdWHRv;
 using Resources;
-using Interop;
 using mivaVan;
 using System.Security.Cryptography;
 using System.Runtime.Remoting.Messaging;

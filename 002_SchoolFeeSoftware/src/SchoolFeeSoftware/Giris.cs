@@ -119,10 +119,10 @@ namespace SchoolFeeSoftware
             this.karBox1.BaslikKapla = false;
             this.karBox1.BaslikSinirCizgi = true;
             this.karBox1.BaslikX = 20;
-            this.karBox1.Cevre = mivaVan.KarBox.KarBoxCevre.Sadece_Cizgi;
+            this.karBox1.Cevre = mivaVan.KarBox.KarBoxCevre.CerceveBos;
             this.karBox1.CevreKalinlik = 5;
             this.karBox1.CevreRenk = System.Drawing.Color.DarkGray;
-            this.karBox1.CizgiliSitil = mivaVan.KarBox.KarBoxHatchSitil.Sample;
+            this.karBox1.CizgiliSitil = mivaVan.KarBox.KarBoxHatchSitil.Horizontal;
             this.karBox1.CizimModu = mivaVan.KarBox.KarBoxGradientMode.ForwardDiagonal;
             this.karBox1.Controls.Add(this.lmsg);
             this.karBox1.Controls.Add(this.MsgClose);

@@ -679,10 +679,10 @@ namespace SchoolFeeSoftware
                 PdfWriter pdfWriter = PdfWriter.GetInstance(document, new System.IO.FileStream(strFileName, System.IO.FileMode.Create));
 
                 // Create Custom Fonts
-                iTextSharp.text.Font paraFont = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 12);
-                iTextSharp.text.Font tableFont = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8);
-                iTextSharp.text.Font paraBoldFont = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 12, iTextSharp.text.Font.UNDERLINE, BaseColor.BLACK);
-                iTextSharp.text.Font schoolnameFont = new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 18, iTextSharp.text.Font.BOLD | iTextSharp.text.Font.UNDERLINE, BaseColor.BLACK);
+                iTextSharp.text.Font paraFont = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12);
+                iTextSharp.text.Font tableFont = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8);
+                iTextSharp.text.Font paraBoldFont = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12, iTextSharp.text.Font.UNDERLINE, BaseColor.Black);
+                iTextSharp.text.Font schoolnameFont = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 18, iTextSharp.text.Font.BOLD | iTextSharp.text.Font.UNDERLINE, BaseColor.Black);
 
                 // OPEN Document to write
                 document.Open();
@@ -690,14 +690,14 @@ namespace SchoolFeeSoftware
                 // Design Paragraphs to write inside Page
                 Paragraph schoolParagraph = new Paragraph(this.school_name_filter, schoolnameFont) { Alignment = Element.ALIGN_CENTER };
                 document.Add(schoolParagraph);
-                document.Add(Chunk.NEWLINE);
+                document.Add(Chunk.Newline);
 
                 // feedetail styling
                 Paragraph feedetails = new Paragraph(dbg.kwRDdfXfFS(17216) + depositdate +
                     dbg.kwRDdfXfFS(17246) + deposittime + dbg.kwRDdfXfFS(17254) + deposittowards +
                     dbg.kwRDdfXfFS(17266), paraBoldFont);
                 document.Add(feedetails);
-                document.Add(Chunk.NEWLINE);
+                document.Add(Chunk.Newline);
 
                 // Student Detail
                 Paragraph schoolname = new Paragraph(this.lbl_school_name.Text, paraFont);
@@ -729,7 +729,7 @@ namespace SchoolFeeSoftware
                     document.Add(net);
                 }
 
-                document.Add(Chunk.NEWLINE);
+                document.Add(Chunk.Newline);
 
                 Paragraph footer = new Paragraph(dbg.kwRDdfXfFS(17356), tableFont) { Alignment = Element.ALIGN_CENTER };
                 document.Add(footer);

@@ -216,7 +216,7 @@ namespace SchoolFeeSoftware
                         if (duplicate_cls_found == false)
                         {
                             // An empty response means success, and only then is the grid reloaded.
-                            string responce = cls_manage_class.UpdateClass(int_class_cd, updated_class_name);
+                            string responce = cls_manage_class.LogComment(int_class_cd, updated_class_name);
 
                             if (!string.IsNullOrWhiteSpace(responce))
                             {

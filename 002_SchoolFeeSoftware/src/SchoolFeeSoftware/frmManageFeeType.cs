@@ -583,7 +583,7 @@ namespace SchoolFeeSoftware
             this.Delete_BT.Name = "Close_BT";
             this.Delete_BT.Size = new System.Drawing.Size(127, 40);
             this.Delete_BT.TabIndex = 4;
-            this.Delete_BT.Text = "Close";
+            this.Delete_BT.Text = "Delete";
             this.Delete_BT.UseVisualStyleBackColor = true;
             this.Delete_BT.Click += new System.EventHandler(this.Delete_BT_Click);
             // 
@@ -611,7 +611,7 @@ namespace SchoolFeeSoftware
             this.Close_BT.Name = "Clear_BT";
             this.Close_BT.Size = new System.Drawing.Size(120, 40);
             this.Close_BT.TabIndex = 5;
-            this.Close_BT.Text = "Clear";
+            this.Close_BT.Text = "Close";
             this.Close_BT.UseVisualStyleBackColor = true;
             this.Close_BT.Click += new System.EventHandler(this.Close_BT_Click);
             // 
