@@ -92,7 +92,7 @@ namespace mivaVan
                 Rectangle r1 = e.Bounds;
                 r1.X = r.X;
                 r1.Y = r.Bottom;
-                r1.Height = e.Bounds.Height - r.Bottom - 3;
+                r1.Height = e.Bounds.Bottom - r.Bottom - 3;
                 r1.Width = r.Width - 1;
 
                 // This outline is inset 1 pixel so the whole frame stays inside the item bounds.
