@@ -209,12 +209,16 @@ namespace Tests
         public void SayiDataBox_takes_digits_only()
         {
             SayiKutusu box = new SayiKutusu();
+            string duyulan = "";
+            box.KeyPress += (s, e) => duyulan += e.KeyChar;
             Assert.False(box.Reddeder('0'));
             Assert.False(box.Reddeder('9'));
             Assert.False(box.Reddeder('\b'));
             Assert.True(box.Reddeder('a'));
             Assert.True(box.Reddeder('-'));
             Assert.True(box.Reddeder('.'));
+            // A form's own KeyPress handlers hear every key, taken or rejected.
+            Assert.Equal("09\ba-.", duyulan);
         }
 
         [Fact]

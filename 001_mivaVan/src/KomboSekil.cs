@@ -37,6 +37,11 @@ namespace mivaVan
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                textBrush.Dispose();
+                sf.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -66,6 +71,8 @@ namespace mivaVan
             set 
             {
                 base.ForeColor = value;
+                if (textBrush != null)
+                    textBrush.Dispose();
                 textBrush = new SolidBrush(ForeColor);
             }
         }

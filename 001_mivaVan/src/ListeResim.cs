@@ -112,8 +112,11 @@ namespace mivaVan
                     if (yaziCerceve)
                         e.Graphics.DrawRectangle(Pens.Gray, r1);
 
+                    SolidBrush firca = new SolidBrush(ForeColor);
                     e.Graphics.DrawString(ii.Metin, e.Font, 
-                        new SolidBrush(ForeColor), r1, sf);
+                        firca, r1, sf);
+                    firca.Dispose();
+                    sf.Dispose();
                 }
             }
 

@@ -62,6 +62,9 @@ namespace mivaVan
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
+            // Raises KeyPress first, so a form's own handlers run for every key.
+            base.OnKeyPress(e);
+
             // 8 is backspace. It is let through so digits can be deleted.
             if (e.KeyChar == 8)
                 return;
