@@ -49,9 +49,6 @@
 
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
-                    // When the query fails, the catch leaves missing false, so an error reads as
-                    // "present" here. That is the opposite of what RecordExists reports when it
-                    // fails.
                     if (table.Rows.Count == 0)
                     {
                         missing = true;
@@ -60,7 +57,8 @@
                 }
                 catch (SQLiteException ex)
                 {
-
+                    // A failed query reaches the caller, which reports it.
+                    throw;
                 }
 
                 return missing;
@@ -84,8 +82,6 @@
 
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
-                    // Same rule as IsRecordMissing: a failed query leaves missing false, so errors
-                    // read as "present".
                     if (table.Rows.Count == 0)
                     {
                         missing = true;
@@ -94,7 +90,8 @@
                 }
                 catch (SQLiteException ex)
                 {
-
+                    // A failed query reaches the caller, which reports it.
+                    throw;
                 }
 
                 return missing;
@@ -654,11 +651,10 @@
                 }
                 catch (SQLiteException ex)
                 {
-
+                    // A failed query reaches the caller, which reports it.
+                    throw;
                 }
 
-                // An SQLiteException leaves the table empty, so a failed query reads as "does not
-                // exist" and cannot be told apart from a real absence.
                 exists = (table.Rows.Count > 0 ? true : false);
 
                 return exists;

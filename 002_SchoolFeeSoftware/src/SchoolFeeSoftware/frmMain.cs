@@ -108,6 +108,7 @@ namespace SchoolFeeSoftware
         {
             Form f = new frmManageClass(this, data_grid.SelectedRows);
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void manage_student_button_Click(object sender, EventArgs e)
@@ -906,23 +907,20 @@ namespace SchoolFeeSoftware
                 // uses 0 instead, so an amount of 0.5 appears only under Balance.
                 dt_all_fees.DefaultView.RowFilter = string.Format("new_amount > {0}", 1);
                 
-                // The grid is bound only when the filtered view holds at most 20 rows; above that
-                // it stays unbound and only a message is shown.
-                if (dt_all_fees.DefaultView.Count <= 20)
-                {
-                     ApplyFilter();
-                     data_grid.DataSource = dt_all_fees;
-                     data_grid.ClearSelection();
-                     data_grid.Refresh();
-
-                     var c = data_grid.Rows.Count;
-                     total_labl.Text = "Total Rows: " + c.ToString();
-                } 
-                else
+                // Above 20 rows in the filtered view a message asks the user to filter; the grid is
+                // bound either way, so the filters have rows to work on.
+                if (dt_all_fees.DefaultView.Count > 20)
                 {
                     msg.Show("There are too many records to handle and may cause the software to freeze. Please filter the records.");
                     msg.ShowDialog();
                 }
+                ApplyFilter();
+                data_grid.DataSource = dt_all_fees;
+                data_grid.ClearSelection();
+                data_grid.Refresh();
+
+                var c = data_grid.Rows.Count;
+                total_labl.Text = "Total Rows: " + c.ToString();
 
             }
             catch (Exception e)

@@ -201,9 +201,9 @@ namespace SchoolFeeSoftware
                         bool duplicate_cls_found = false;
                         for (int i = 0; i < ctlGridView.Rows.Count; i++)
                         {
-                            // This comparison is exact and case-sensitive, unlike the one in
-                            // Submit.
-                            if (ctlGridView.Rows[i].Cells["class_name"].Value.ToString() == updated_class_name)
+                            // Like the one in Submit, this comparison ignores case. The selected
+                            // row, the one being renamed, is passed over.
+                            if (ctlGridView.Rows[i].Cells["class_name"].Value.ToString().ToUpper() == updated_class_name.ToUpper() && !ctlGridView.Rows[i].Selected)
                             {
                                 duplicate_cls_found = true;
                                 frm_msg_box.Show("Class name '" + updated_class_name + "' already exists !");
@@ -267,6 +267,7 @@ namespace SchoolFeeSoftware
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null)) { this.components.Dispose(); }
+            if (disposing) { frm_msg_box.Dispose(); }
             base.Dispose(disposing);
         }
 

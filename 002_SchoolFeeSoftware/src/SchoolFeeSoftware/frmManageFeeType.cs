@@ -235,10 +235,9 @@ namespace SchoolFeeSoftware
                         {
                             string rowFeeType = dataGridView_FeeTypes.Rows[i].Cells["fee_type"].Value.ToString();
                             int rowStatus = Convert.ToInt32(dataGridView_FeeTypes.Rows[i].Cells["fee_type_status"].Value.ToString());
-                            // Unlike Store, this comparison is case-sensitive. It also scans the
-                            // edited row itself, which cannot match because its name or status
-                            // differs from the new values.
-                            if (rowFeeType == newFeeType && rowStatus == newStatus) 
+                            // Like Store, this comparison ignores case. The edited row itself,
+                            // the one selected, is passed over, so its name's case can be changed.
+                            if (rowFeeType.ToUpper() == newFeeType.ToUpper() && rowStatus == newStatus && !dataGridView_FeeTypes.Rows[i].Selected)
                             {
                                 exists = true;
                                 messageBox.Show("Fee type (" + newFeeType + ") has already been added. Please check.");
@@ -580,7 +579,7 @@ namespace SchoolFeeSoftware
             this.Delete_BT.ForeColor = System.Drawing.Color.Gray;
             this.Delete_BT.Location = new System.Drawing.Point(262, 6);
             this.Delete_BT.Margin = new System.Windows.Forms.Padding(2);
-            this.Delete_BT.Name = "Close_BT";
+            this.Delete_BT.Name = "Delete_BT";
             this.Delete_BT.Size = new System.Drawing.Size(127, 40);
             this.Delete_BT.TabIndex = 4;
             this.Delete_BT.Text = "Delete";
@@ -608,7 +607,7 @@ namespace SchoolFeeSoftware
             this.Close_BT.ForeColor = System.Drawing.Color.Gray;
             this.Close_BT.Location = new System.Drawing.Point(396, 6);
             this.Close_BT.Margin = new System.Windows.Forms.Padding(2);
-            this.Close_BT.Name = "Clear_BT";
+            this.Close_BT.Name = "Close_BT";
             this.Close_BT.Size = new System.Drawing.Size(120, 40);
             this.Close_BT.TabIndex = 5;
             this.Close_BT.Text = "Close";

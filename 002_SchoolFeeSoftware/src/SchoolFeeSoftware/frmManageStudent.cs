@@ -724,9 +724,9 @@ namespace SchoolFeeSoftware
                 /* DataSource และ ค่าที่ควรจะแสดงบน ComboBox */
                 cbRoom.DataSource = dt_roomInt;
                 // The room ComboBox is bound to the rows from LoadActiveRows. Its text comes from
-                // FIRST_NAME and its value from STUDENT_ID, and that value is saved as room_id.
-                cbRoom.DisplayMember = "FIRST_NAME";
-                cbRoom.ValueMember = "STUDENT_ID";
+                // ROOM_NAME and its value from ROOM_ID, and that value is saved as room_id.
+                cbRoom.DisplayMember = "ROOM_NAME";
+                cbRoom.ValueMember = "ROOM_ID";
                 /* กำหนดรูปแบบของ DateTimePicker ให้เป็นแบบไทย */
                 dtpDateOfBirth.CustomFormat = "dd/MM/yyyy";
                 /* ให้ cb แสดงค่า default */
