@@ -94,7 +94,6 @@ namespace mivaVan
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             int index = e.Index;
-            Graphics g = e.Graphics;
 
             e.DrawBackground();
 

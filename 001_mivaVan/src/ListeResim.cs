@@ -52,8 +52,6 @@ namespace mivaVan
         {
             int index = e.Index;
 
-            Graphics g = e.Graphics;
-
             e.DrawBackground();
             
             if (Items.Count<1)
