@@ -1,14 +1,6 @@
-using SchoolFeeSoftware;
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
-using E74JqdVLEKLdGdWHRv;
-using Resources;
 using mivaVan;
-using System.Drawing;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.InteropServices.ComTypes;
-using System.Management;
 
 namespace SchoolFeeSoftware
 {// namespace SchoolFeeSoftware
@@ -20,13 +12,13 @@ namespace SchoolFeeSoftware
 
         }// frmCustomMessageBox 
 
-        private void button1_Click(object sender, EventArgs e)
-        {// button1_Click 
+        private void MsgClose_Click(object sender, EventArgs e)
+        {// MsgClose_Click 
             // Clearing the text first leaves the label empty if the same instance is shown again.
             lmsg.Text = "";
             this.Close();
 
-        }// button1_Click 
+        }// MsgClose_Click 
 
         /// <summary>
         /// Sets the text only; the caller still has to display the form itself.
@@ -95,7 +87,7 @@ namespace SchoolFeeSoftware
             this.MsgClose.TabIndex = 0;
             this.MsgClose.Text = "Kapat";
             this.MsgClose.UseVisualStyleBackColor = true;
-            this.MsgClose.Click += new System.EventHandler(this.button1_Click);
+            this.MsgClose.Click += new System.EventHandler(this.MsgClose_Click);
             // 
             // lmsg
             // 
