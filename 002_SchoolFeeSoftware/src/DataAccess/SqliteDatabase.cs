@@ -31,10 +31,11 @@
             }
 
             /// <summary>
-            /// Returns true only when the query succeeds and returns no rows for groupId. The
-            /// connection must already be open, because this method neither opens nor closes it.
+            /// Returns true only when the query succeeds and returns no rows for classId, that is
+            /// when no student is assigned to the class. The connection must already be open,
+            /// because this method neither opens nor closes it.
             /// </summary>
-            public bool IsRecordMissing(int groupId)
+            public bool IsClassUnassigned(int classId)
             {
                 bool missing = false;
                 DataTable table = new System.Data.DataTable();
@@ -45,7 +46,7 @@
                     string sql = Resources.StringTable.Get(138);
 
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), classId));
 
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
@@ -65,9 +66,10 @@
             }
 
             /// <summary>
-            /// Returns true only when the lookup by itemId succeeds and returns no rows.
+            /// Returns true only when the lookup by feeTypeId succeeds and returns no rows, that is
+            /// when the fee type is linked with no student fee.
             /// </summary>
-            public bool IsRecordAbsent(int itemId)
+            public bool IsFeeTypeUnlinked(int feeTypeId)
             {
                 bool missing = false;
                 DataTable table = new System.Data.DataTable();
@@ -78,7 +80,7 @@
                     string sql = Resources.StringTable.Get(300);
 
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(442), itemId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(442), feeTypeId));
 
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
@@ -127,11 +129,11 @@
             }
 
             /// <summary>
-            /// Logs a status change for groupId with the current local time. Like every Log and
-            /// Insert method here, it returns "" on success and a prefixed message on any
-            /// exception, so callers must check the returned string rather than catch.
+            /// Deletes the class classId, stamped with the current local time. Like every insert,
+            /// update and delete method here, it returns "" on success and a prefixed message on
+            /// any exception, so callers must check the returned string rather than catch.
             /// </summary>
-            public string LogStatusChange (int groupId)
+            public string DeleteClass (int classId)
             {
 
                 string result = "";
@@ -144,7 +146,7 @@
 
                     string sql = Resources.StringTable.Get(570);
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), classId));
                     command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(736), timestamp));
                     command.ExecuteNonQuery();
                 }
@@ -157,7 +159,7 @@
                 return result;
             }
 
-            public string LogStatusUpdate(int referenceId)
+            public string CancelDeposit(int depositId)
             {
 
                 string result = "";
@@ -167,7 +169,7 @@
 
                     string sql = Resources.StringTable.Get(838);
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(992), referenceId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(992), depositId));
                     command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(736), timestamp));
                     command.ExecuteNonQuery();
                 }
@@ -181,7 +183,7 @@
 
             }
 
-            public string LogAction(int itemId)
+            public string DeleteFeeType(int feeTypeId)
             {
 
                 string result = "";
@@ -191,7 +193,7 @@
 
                     string sql = Resources.StringTable.Get(1080);
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(442), itemId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(442), feeTypeId));
                     command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(736), timestamp));
                     command.ExecuteNonQuery();
                 }
@@ -206,19 +208,19 @@
 
 
             /// <summary>
-            /// Inserts one complete record. The same timestamp is bound to two parameters, so both
+            /// Inserts one fee deposit. The same timestamp is bound to two parameters, so both
             /// time columns start out equal.
             /// </summary>
-            public string InsertFullRecord(int entryId
-                , int groupId
-                , int itemId
-                , int firstValue
-                , int secondValue
-                , int thirdValue
-                , int fourthValue
-                , string firstText
-                , string secondText
-                , string thirdText)
+            public string InsertFeeDeposit(int studentId
+                , int classId
+                , int feeTypeId
+                , int feeAmount
+                , int discountAmount
+                , int outstandingAmount
+                , int depositAmount
+                , string depositDate
+                , string towardsDate
+                , string remarks)
             {
                 string result = "";
                 try
@@ -228,16 +230,16 @@
                     string timestamp = System.DateTime.Now.ToString(Resources.StringTable.Get(546));
                     string sql = Resources.StringTable.Get(1334);
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1946), entryId));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(442), itemId));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1972), firstValue));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1990), secondValue));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2016), thirdValue));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2030), fourthValue));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2060), firstText));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2086), secondText));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2108), thirdText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1946), studentId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), classId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(442), feeTypeId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1972), feeAmount));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1990), discountAmount));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2016), outstandingAmount));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2030), depositAmount));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2060), depositDate));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2086), towardsDate));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2108), remarks));
                     command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2130), timestamp));
                     command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2160), timestamp));
                     command.ExecuteNonQuery();
@@ -272,7 +274,7 @@
             /// Returns all rows from query 2260. On an SQLiteException it returns an empty table
             /// rather than throwing, and the other Load methods follow the same rule.
             /// </summary>
-            public DataTable LoadAllRows()
+            public DataTable LoadClasses()
             {
 
                 DataTable table = new System.Data.DataTable();
@@ -293,7 +295,7 @@
                 return table;
             }
 
-            public DataTable LoadActiveRows()
+            public DataTable LoadRooms()
             {
 
                 DataTable table = new System.Data.DataTable();
@@ -315,7 +317,7 @@
             }
 
 
-            public DataTable LoadSummaryRows()
+            public DataTable LoadFeeDueDates()
             {
 
                 DataTable table = new System.Data.DataTable();
@@ -335,10 +337,10 @@
             }
 
             /// <summary>
-            /// Returns the rows matching entryId. An empty table means either no match or a failed
-            /// query.
+            /// Returns the fee deposits of studentId. An empty table means either no match or a
+            /// failed query.
             /// </summary>
-            public DataTable LoadRowsById(int entryId)
+            public DataTable LoadFeeDeposits(int studentId)
             {
 
                 DataTable table = new System.Data.DataTable();
@@ -346,7 +348,7 @@
                 {
                     string sql = Resources.StringTable.Get(2734);
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1946), entryId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1946), studentId));
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
                 }
@@ -359,21 +361,21 @@
             }
 
             /// <summary>
-            /// Returns the rows between two dates, for one group or for all groups. Both dates are
+            /// Returns the rows between two dates, for one class or for all classes. Both dates are
             /// expected as fixed-width day, month, year text. They are reordered so that year comes
             /// first, which lets text comparison in the query follow calendar order.
             /// </summary>
-            public DataTable LoadRowsByDateRange(int groupId, string fromDate, string toDate)
+            public DataTable LoadRowsByDateRange(int classId, string fromDate, string toDate)
             {
 
                 DataTable table = new System.Data.DataTable();
                 try
                 {
                     string sql = "";
-                    // A groupId of -1 selects the query that is not limited to one group. The
-                    // group parameter is still added below in both cases, so the -1 value is bound
+                    // A classId of -1 selects the query that is not limited to one class. The
+                    // class parameter is still added below in both cases, so the -1 value is bound
                     // even when the query text may not use it.
-                    if (groupId == -1)
+                    if (classId == -1)
                     {
                         sql = Resources.StringTable.Get(3186);
                     }
@@ -382,7 +384,7 @@
                         sql = Resources.StringTable.Get(3854);
                     }
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), classId));
                     // Converts a date written as dd?MM?yyyy into year, month, day order joined by
                     // the separator from the string table. For example, "25/03/2024" becomes
                     // "2024", "03" and "24"... the parts taken are characters 6 to 9 for the year,
@@ -402,7 +404,7 @@
                 return table;
             }
 
-            public DataTable LoadOpenRows()
+            public DataTable LoadPaymentModes()
             {
 
                 DataTable table = new System.Data.DataTable();
@@ -422,7 +424,7 @@
 
             }
 
-            public DataTable LoadClosedRows()
+            public DataTable LoadFeeTypes()
             {
 
                 DataTable table = new System.Data.DataTable();
@@ -441,7 +443,7 @@
                 return table;
             }
 
-            public DataTable LoadPendingRows()
+            public DataTable LoadClassList()
             {
 
                 DataTable table = new System.Data.DataTable();
@@ -460,7 +462,7 @@
                 return table;
             }
 
-            public DataTable LoadArchivedRows()
+            public DataTable LoadSettings()
             {
 
                 DataTable table = new System.Data.DataTable();
@@ -505,7 +507,7 @@
 
             }
 
-            public DataTable LoadRecentRows()
+            public DataTable LoadStudentFees()
             {
 
 
@@ -526,10 +528,10 @@
             }
 
             /// <summary>
-            /// Stores a free-text message with the current time. Returns "" on success or a
-            /// prefixed error.
+            /// Stores a new class with the current time. Returns "" on success or a prefixed
+            /// error.
             /// </summary>
-            public string LogMessage(string message)
+            public string InsertClass(string className)
             {
 
                 string result = "";
@@ -539,7 +541,7 @@
 
                     string sql = Resources.StringTable.Get(5576);
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(5716), message));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(5716), className));
                     command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2160), timestamp));
 
                     command.ExecuteNonQuery();
@@ -554,9 +556,9 @@
             }
 
             /// <summary>
-            /// Stores a message together with an integer value and the current time.
+            /// Stores a new fee type with its status and the current time.
             /// </summary>
-            public string LogDetail(string message, int value)
+            public string InsertFeeType(string feeType, int status)
             {
 
                 string result = "";
@@ -566,8 +568,8 @@
                     string sql = Resources.StringTable.Get(5804);
 
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6020), message));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6042), value));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6020), feeType));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6042), status));
                     command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2160), timestamp));
 
                     command.ExecuteNonQuery();
@@ -583,18 +585,18 @@
             }
 
             /// <summary>
-            /// Inserts a record built from the text fields, the group and the type, stamped with
-            /// the current time. The parameters are bound by name, so the order they are added in
-            /// does not have to match the argument order.
+            /// Inserts a student with the class and the number, stamped with the current time. The
+            /// parameters are bound by name, so the order they are added in does not have to match
+            /// the argument order.
             /// </summary>
-            public string InsertDetailedRecord(string firstText
-                , string secondText
-                , string thirdText
-                , string fourthText
-                , int groupId
-                , int typeId
-                , string noteText
-                , string extraText
+            public string InsertStudent(string firstName
+                , string lastName
+                , string address
+                , string gender
+                , int classId
+                , int number
+                , string dateOfBirth
+                , string idCardNumber
                 )
             {
 
@@ -607,14 +609,14 @@
 
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
 
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6566), typeId));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6580), firstText));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6610), fourthText));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6628), noteText));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6640), secondText));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6668), thirdText));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6696), extraText));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6566), number));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6580), firstName));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6610), gender));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6628), dateOfBirth));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6640), lastName));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6668), address));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6696), idCardNumber));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), classId));
                     command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(2160), timestamp));
                     command.ExecuteNonQuery();
                 }
@@ -629,9 +631,10 @@
 
 
             /// <summary>
-            /// Returns true when the query finds at least one row for this type and group pair.
+            /// Returns true when the query finds at least one student with this number in this
+            /// class.
             /// </summary>
-            public bool RecordExists(int groupId, int typeId)
+            public bool StudentNumberExists(int classId, int number)
             {
                 bool exists = false;
 
@@ -643,8 +646,8 @@
                     string sql = Resources.StringTable.Get(6792);
 
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6566), typeId));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6566), number));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), classId));
 
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
@@ -661,10 +664,9 @@
             }
 
             /// <summary>
-            /// Logs the removal of entryId with the current time. This only inserts a log row,
-            /// through query 6966.
+            /// Deletes the student studentId, stamped with the current time, through query 6966.
             /// </summary>
-            public string LogRemoval (int entryId)
+            public string DeleteStudent (int studentId)
             {
 
                 string result = "";
@@ -674,7 +676,7 @@
 
                     string sql = Resources.StringTable.Get(6966);
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1946), entryId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1946), studentId));
                     command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(736), timestamp));
                     command.ExecuteNonQuery();
                 }
@@ -686,7 +688,7 @@
                 return result;
             }
 
-            public string LogComment(int groupId, string text)
+            public string UpdateClass(int classId, string className)
             {
 
                 string result = "";
@@ -697,8 +699,8 @@
                     string sql = Resources.StringTable.Get(7224);
 
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(7408), text));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), classId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(7408), className));
                     command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(736), timestamp));
                     command.ExecuteNonQuery();
                 }
@@ -712,10 +714,9 @@
             }
 
             /// <summary>
-            /// Logs a change to itemId with its text and integer value, stamped with the current
-            /// time.
+            /// Renames feeTypeId and sets its status, stamped with the current time.
             /// </summary>
-            public string LogChange(int itemId, string text, int value)
+            public string UpdateFeeType(int feeTypeId, string feeType, int status)
             {
                 string result = "";
                 try
@@ -724,9 +725,9 @@
 
                     string sql = Resources.StringTable.Get(7516);
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(442), itemId));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(7774), text));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(7804), value));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(442), feeTypeId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(7774), feeType));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(7804), status));
                     command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(736), timestamp));
                     command.ExecuteNonQuery();
                 }
@@ -741,19 +742,19 @@
             }
 
             /// <summary>
-            /// Same field set as InsertDetailedRecord plus entryId. It binds the timestamp under
+            /// Same field set as InsertStudent plus studentId. It binds the timestamp under
             /// name 736 rather than 2160, and reuses the same error prefix, 6714, so the two
             /// failures produce the same message prefix.
             /// </summary>
-            public string InsertExtendedLog(int entryId
-                , string firstText
-                , string secondText
-                , string thirdText
-                , string fourthText
-                , int groupId
-                , int typeId
-                , string noteText
-                , string extraText)
+            public string UpdateStudent(int studentId
+                , string firstName
+                , string lastName
+                , string address
+                , string gender
+                , int classId
+                , int number
+                , string dateOfBirth
+                , string idCardNumber)
             {
 
 
@@ -766,18 +767,18 @@
 
                     SQLiteCommand command = new SQLiteCommand(sql, _connection);
 
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1946), entryId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(1946), studentId));
 
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6566), typeId));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6580), firstText));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6610), fourthText));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6628), noteText));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6640), secondText));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6668), thirdText));
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6696), extraText));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6566), number));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6580), firstName));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6610), gender));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6628), dateOfBirth));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6640), lastName));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6668), address));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(6696), idCardNumber));
 
 
-                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), groupId));
+                    command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(278), classId));
                     command.Parameters.Add(new SQLiteParameter(Resources.StringTable.Get(736), timestamp));
 
                     command.ExecuteNonQuery();

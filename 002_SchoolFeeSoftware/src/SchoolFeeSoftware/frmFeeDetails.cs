@@ -398,7 +398,7 @@ namespace SchoolFeeSoftware
                 DataTable dt_typetable = new DataTable();
                 // The payment-mode rows are loaded once and searched for each deposit instead of
                 // being queried per row.
-                dt_typetable = this.DBClass.LoadOpenRows();
+                dt_typetable = this.DBClass.LoadPaymentModes();
 
                 int convertible_type_id = 0;
                 foreach (DataRow dbRow in dbTable.Rows)
@@ -470,7 +470,7 @@ namespace SchoolFeeSoftware
 
                     DataGridViewSelectedRowCollection selectedRows = this.gv_ShowData.SelectedRows;
                     // Each selected deposit is cancelled in turn. The first non-empty result from
-                    // LogStatusUpdate is shown and stops the loop, so rows after it are left as
+                    // CancelDeposit is shown and stops the loop, so rows after it are left as
                     // they were. Rows before it stay cancelled.
                     for (int i = 0; i < selectedRows.Count; i++)
                     {
@@ -478,7 +478,7 @@ namespace SchoolFeeSoftware
                         // cancellation.
                         int param_deposit_id = Convert.ToInt32(selectedRows[i].Cells[dbg.kwRDdfXfFS(8818)].Value.ToString());
 
-                        output = this.DBClass.LogStatusUpdate(param_deposit_id);
+                        output = this.DBClass.CancelDeposit(param_deposit_id);
                         if (string.IsNullOrWhiteSpace(output))
                         {
                             continue;
@@ -550,7 +550,7 @@ namespace SchoolFeeSoftware
                     string toward_date = this.dtp_towards.Text.ToString();
                     string remarks = this.txt_fee_Remarks.Text.ToString().Trim();
 
-                    string output = this.DBClass.InsertFullRecord(pm_school_code, student_id, convertible_type_id, feeamount,
+                    string output = this.DBClass.InsertFeeDeposit(pm_school_code, student_id, convertible_type_id, feeamount,
                         discountamount, outstandingamount, actualdeposits, deposit_date, toward_date, remarks);
                     // A non-empty result from the insert is treated as an error message. The
                     // fields are kept so the entry can be corrected.
@@ -1496,7 +1496,7 @@ namespace SchoolFeeSoftware
 
                     // Fill Entry Data
                     DataTable dt_typetable = new DataTable();
-                    dt_typetable = this.DBClass.LoadOpenRows();
+                    dt_typetable = this.DBClass.LoadPaymentModes();
                     // The payment-mode combo is bound to the same table GenerateDataTable uses.
                     // Its selected value is the id that save_fee_details converts to an int.
                     this.cmb_payment_method.DataSource = dt_typetable;
@@ -1550,7 +1550,7 @@ namespace SchoolFeeSoftware
                     this.db_fee_detail = new DataTable();
                     // The deposits are loaded with the id filter and then given the extra display
                     // columns before binding.
-                    this.db_fee_detail = this.DBClass.LoadRowsById(this.student_id_filter);
+                    this.db_fee_detail = this.DBClass.LoadFeeDeposits(this.student_id_filter);
                     this.db_fee_detail = this.GenerateDataTable(this.db_fee_detail);
 
                     // Clean up the parameters

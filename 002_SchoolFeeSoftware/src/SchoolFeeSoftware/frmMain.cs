@@ -9,7 +9,7 @@ namespace SchoolFeeSoftware
     public class frmMain : Form
     {
         private frmCustomMessageBox msg;
-        private DataAccess.SqliteDatabase obj_a;
+        private DataAccess.SqliteDatabase database;
         private System.Data.DataTable dt_all_fees = null;
         private System.Windows.Forms.DataGridView data_grid;
         private System.Windows.Forms.Panel tool_panel;
@@ -73,10 +73,10 @@ namespace SchoolFeeSoftware
             }
             else
             {
-                // LoadOpenRows serves as the fee type check; an empty result blocks the payment
+                // LoadPaymentModes serves as the fee type check; an empty result blocks the payment
                 // form.
                 System.Data.DataTable dt = new System.Data.DataTable();
-                dt = obj_a.LoadOpenRows();
+                dt = database.LoadPaymentModes();
                 if (dt.Rows.Count == 0)
                 {
                     msg.Show("There are no fee types available. Please create Fee types first (Student Fees->Maintenance->Fee Types)");
@@ -133,7 +133,7 @@ namespace SchoolFeeSoftware
             }
 
             System.Data.DataTable dt = new System.Data.DataTable();
-            dt = obj_a.LoadAllRows();
+            dt = database.LoadClasses();
             if (dt.Rows.Count == 0)
             {
                 msg.Show("There are no classes available. Please create Class first (Student Fees->Maintenance->Class Setup)");
@@ -224,9 +224,9 @@ namespace SchoolFeeSoftware
                 dt.Columns["new_days_beyond"].AllowDBNull = true;
 
                 System.Data.DataTable new_dt = new System.Data.DataTable();
-                new_dt = obj_a.LoadAllRows();
+                new_dt = database.LoadClasses();
                 System.Data.DataTable dt_class = new System.Data.DataTable();
-                dt_class = obj_a.LoadSummaryRows();
+                dt_class = database.LoadFeeDueDates();
 
                 int class_level = 0;
                 int fees_type = 0;
@@ -238,7 +238,7 @@ namespace SchoolFeeSoftware
                     class_level = Convert.ToInt32(r["cls_id"].ToString());
                     fees_type = Convert.ToInt32(r["new_id"].ToString());
 
-                    // cls_id is matched against the id column of LoadAllRows; when nothing
+                    // cls_id is matched against the id column of LoadClasses; when nothing
                     // matches, fees_amount stays unset for this row.
                     System.Data.DataRow[] result = new_dt.Select("id = " + class_level);
                     if (result.Count() > 0)
@@ -302,7 +302,7 @@ namespace SchoolFeeSoftware
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Runs for every close, including Application.Exit from the exit button.
-            obj_a.CloseConnection();
+            database.CloseConnection();
         }
 
         /// <summary>
@@ -312,8 +312,8 @@ namespace SchoolFeeSoftware
         private void frmMain_Load(object sender, EventArgs e)
         {
 
-            obj_a = new DataAccess.SqliteDatabase();
-            string open_error = obj_a.OpenConnection();
+            database = new DataAccess.SqliteDatabase();
+            string open_error = database.OpenConnection();
             if (string.IsNullOrWhiteSpace(open_error))
             {
                 BestFit();
@@ -798,7 +798,7 @@ namespace SchoolFeeSoftware
             try
             {
                 System.Data.DataTable all_c = new System.Data.DataTable();
-                all_c = obj_a.LoadPendingRows();
+                all_c = database.LoadClassList();
                 c_box.DataSource = all_c;
                 c_box.DisplayMember = "class_name";
                 c_box.ValueMember = "new_id";
@@ -825,7 +825,7 @@ namespace SchoolFeeSoftware
             try
             {
                 dt_all_fees = new System.Data.DataTable();
-                dt_all_fees = obj_a.LoadRecentRows();
+                dt_all_fees = database.LoadStudentFees();
                 dt_all_fees = Balace(dt_all_fees);
 
                 // Clearing DataSource first lets the fixed column layout below replace any columns
@@ -940,7 +940,7 @@ namespace SchoolFeeSoftware
             try
             {
                 System.Data.DataTable dt_hosp = new System.Data.DataTable();
-                dt_hosp = obj_a.LoadArchivedRows();
+                dt_hosp = database.LoadSettings();
                 if (dt_hosp.Rows.Count > 0)
                 {
                     stud_name_lbl.Text = dt_hosp.Rows[0]["value"].ToString().Trim();
@@ -958,9 +958,9 @@ namespace SchoolFeeSoftware
         }
 
         /// <summary>
-        /// Deletes each selected row in turn and stops at the first non-empty text from LogRemoval,
-        /// which is shown as the error. The success message appears only when every call returned
-        /// empty text; the grid reloads in both cases.
+        /// Deletes each selected row in turn and stops at the first non-empty text from
+        /// DeleteStudent, which is shown as the error. The success message appears only when every
+        /// call returned empty text; the grid reloads in both cases.
         /// </summary>
         private void DeleteSelectedStudent()
         {
@@ -972,7 +972,7 @@ namespace SchoolFeeSoftware
                 {
                     var new_id = Convert.ToInt32(selected_row[i].Cells["new_id"].Value.ToString());
 
-                    deleted = obj_a.LogRemoval(new_id);
+                    deleted = database.DeleteStudent(new_id);
 
                     if (string.IsNullOrWhiteSpace(deleted))
                         continue;

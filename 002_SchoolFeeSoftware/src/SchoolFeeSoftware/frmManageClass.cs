@@ -15,7 +15,7 @@ namespace SchoolFeeSoftware
         /// </summary>
         DataGridViewSelectedRowCollection parent_form_selected_rows;
         frmCustomMessageBox frm_msg_box;
-        DataAccess.SqliteDatabase cls_manage_class;
+        DataAccess.SqliteDatabase database;
 
         /// <summary>
         /// parent_form_selected_rows is kept so the main screen's selection can be restored when
@@ -62,7 +62,7 @@ namespace SchoolFeeSoftware
                     {
                         // An empty response means the insert succeeded. Any other text is shown to
                         // the user as the error.
-                        string responce = cls_manage_class.LogMessage(class_name);
+                        string responce = database.InsertClass(class_name);
                         if (!string.IsNullOrWhiteSpace(responce))
                         {
                             frm_msg_box.Show(responce);
@@ -111,9 +111,9 @@ namespace SchoolFeeSoftware
                         int int_class_cd = Convert.ToInt32(rows[i].Cells["class_cd"].Value.ToString());
 
                         // Every selected class is checked before any is deleted, so one assigned
-                        // class blocks the whole batch. A false result from IsRecordMissing is
+                        // class blocks the whole batch. A false result from IsClassUnassigned is
                         // taken to mean the class is assigned to a student.
-                        class_is_assigned_to_student = !cls_manage_class.IsRecordMissing(int_class_cd);
+                        class_is_assigned_to_student = !database.IsClassUnassigned(int_class_cd);
                         if (class_is_assigned_to_student)
                         {
                             string class_txt = rows[i].Cells["class_name"].Value.ToString().Trim();
@@ -134,7 +134,7 @@ namespace SchoolFeeSoftware
                         for (int i = 0; i < rows.Count; i++)
                         {
                             int int_cls_cd = Convert.ToInt32(rows[i].Cells["class_cd"].Value.ToString());
-                            responce = cls_manage_class.LogStatusChange(int_cls_cd);
+                            responce = database.DeleteClass(int_cls_cd);
                             if (!string.IsNullOrWhiteSpace(responce))
                             {
                                 break;
@@ -216,7 +216,7 @@ namespace SchoolFeeSoftware
                         if (duplicate_cls_found == false)
                         {
                             // An empty response means success, and only then is the grid reloaded.
-                            string responce = cls_manage_class.LogComment(int_class_cd, updated_class_name);
+                            string responce = database.UpdateClass(int_class_cd, updated_class_name);
 
                             if (!string.IsNullOrWhiteSpace(responce))
                             {
@@ -274,7 +274,7 @@ namespace SchoolFeeSoftware
         private void frmManageClass_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The connection opened in Load is closed before the main window reloads.
-            cls_manage_class.CloseConnection();
+            database.CloseConnection();
 
             // Getting the index of selected grid rows
             List<int> selected_row_indexes = new List<int>();
@@ -298,10 +298,10 @@ namespace SchoolFeeSoftware
 
             // The database object is created here rather than in the constructor. Every handler
             // that uses it relies on Load having run first.
-            cls_manage_class = new DataAccess.SqliteDatabase();
+            database = new DataAccess.SqliteDatabase();
 
             // establishing database connection
-            string responce = cls_manage_class.OpenConnection();
+            string responce = database.OpenConnection();
             if (string.IsNullOrWhiteSpace(responce))
             {
                 // Layout depends on ClientSize, so it is applied only after a successful
@@ -325,7 +325,7 @@ namespace SchoolFeeSoftware
             try
             {
                 DataTable _data = new DataTable();
-                _data = cls_manage_class.LoadAllRows();
+                _data = database.LoadClasses();
 
                 // Clear out columns & data
                 ctlGridView.DataSource = null;

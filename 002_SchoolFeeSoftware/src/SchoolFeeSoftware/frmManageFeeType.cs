@@ -84,7 +84,7 @@ namespace SchoolFeeSoftware
                     {
                         // A non-empty string returned from the database call is treated as an
                         // error message. An empty string means success.
-                        string result = database.LogDetail(feeType, status);
+                        string result = database.InsertFeeType(feeType, status);
                         if 
                             (!string.IsNullOrWhiteSpace(result))
                         {
@@ -135,7 +135,7 @@ namespace SchoolFeeSoftware
                     for (int i = 0; i < selectedRows.Count; i++)
                     {
                         int id = Convert.ToInt32(selectedRows[i].Cells["id"].Value.ToString());
-                        isUnlinked = database.IsRecordAbsent(id);
+                        isUnlinked = database.IsFeeTypeUnlinked(id);
                         if (isUnlinked) { continue; }
                         else
                         {
@@ -154,7 +154,7 @@ namespace SchoolFeeSoftware
                         for (int j = 0; j < selectedRows.Count; j++)
                         {
                             int deleteId = Convert.ToInt32(selectedRows[j].Cells["id"].Value.ToString());
-                            result = database.LogAction(deleteId);
+                            result = database.DeleteFeeType(deleteId);
                             if
                                 (!string.IsNullOrWhiteSpace(result)) { break; }
                             else { continue; }
@@ -248,7 +248,7 @@ namespace SchoolFeeSoftware
                         if
                             (!exists)
                         {
-                            string result = database.LogChange(id, newFeeType, newStatus);
+                            string result = database.UpdateFeeType(id, newFeeType, newStatus);
                             if
                                 (!string.IsNullOrWhiteSpace(result))
                             {
@@ -761,7 +761,7 @@ namespace SchoolFeeSoftware
             try
             {
                 DataTable feeTypeData = new DataTable();
-                feeTypeData = CustomizeFeeTypeData(database.LoadClosedRows());
+                feeTypeData = CustomizeFeeTypeData(database.LoadFeeTypes());
 
                 // The old source is detached before the columns are redefined, so the column setup
                 // does not run against bound data.

@@ -94,12 +94,12 @@ namespace SchoolFeeSoftware
                         string id_card_number = txtIdCardNumber.Text.ToString().Trim();
                         // A roll number may appear only once per room. The same number in a
                         // different room is accepted.
-                        if (!(obj_schoolFeeFunction.RecordExists(room_id, no)))
+                        if (!(obj_schoolFeeFunction.StudentNumberExists(room_id, no)))
                         {
                             // An empty return means the insert succeeded. Any other text is the
                             // error to show, and the form is then left filled so the user can
                             // correct it.
-                            string message = obj_schoolFeeFunction.InsertDetailedRecord(first_name, last_name, address, gender, room_id, no, date_of_birth, id_card_number);
+                            string message = obj_schoolFeeFunction.InsertStudent(first_name, last_name, address, gender, room_id, no, date_of_birth, id_card_number);
                             if (!string.IsNullOrWhiteSpace(message))
                             {
 
@@ -189,7 +189,7 @@ namespace SchoolFeeSoftware
                         {
                             // Unlike the add path, this does not reload the main list.
                             // FrmManageStudent_FormClosing does that when the form closes.
-                            string message = obj_schoolFeeFunction.InsertExtendedLog(student_id, first_name, last_name, address, gender, room_id, no, date_of_birth, id_card_number);
+                            string message = obj_schoolFeeFunction.UpdateStudent(student_id, first_name, last_name, address, gender, room_id, no, date_of_birth, id_card_number);
                             if (!string.IsNullOrWhiteSpace(message))
                             {
 
@@ -720,10 +720,10 @@ namespace SchoolFeeSoftware
                 /* find room information */
                 DataTable dt_roomInt = new DataTable();
                 /* inisialize */
-                dt_roomInt = obj_schoolFeeFunction.LoadActiveRows();
+                dt_roomInt = obj_schoolFeeFunction.LoadRooms();
                 /* DataSource และ ค่าที่ควรจะแสดงบน ComboBox */
                 cbRoom.DataSource = dt_roomInt;
-                // The room ComboBox is bound to the rows from LoadActiveRows. Its text comes from
+                // The room ComboBox is bound to the rows from LoadRooms. Its text comes from
                 // ROOM_NAME and its value from ROOM_ID, and that value is saved as room_id.
                 cbRoom.DisplayMember = "ROOM_NAME";
                 cbRoom.ValueMember = "ROOM_ID";
