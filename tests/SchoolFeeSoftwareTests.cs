@@ -93,7 +93,7 @@ namespace Tests
                 List<string> captions = null;
                 Form fee_types = null;
                 bool still_open = false;
-                List<string> texts = Answering(() => Button(main, "deletestu").PerformClick(), f =>
+                List<string> texts = Answering(() => Button(main, "fee_type_setup_button").PerformClick(), f =>
                 {
                     if (fee_types != null)
                     {
@@ -125,7 +125,7 @@ namespace Tests
             {
                 Answering(() => main.Show());
                 Form classes = null;
-                List<string> texts = Answering(() => Button(main, "history_btn").PerformClick(), f =>
+                List<string> texts = Answering(() => Button(main, "class_setup_button").PerformClick(), f =>
                 {
                     classes = f;
                     f.BeginInvoke((Action)f.Close);

@@ -16,23 +16,23 @@ namespace SchoolFeeSoftware
         private System.Windows.Forms.Panel footer;
         private System.Windows.Forms.Label t_rows;
         private System.Windows.Forms.Panel search_me;
-        private System.Windows.Forms.Button stud_setup_button;
+        private System.Windows.Forms.Button fees_payment_button;
         private System.Windows.Forms.Panel header_panel;
         private System.Windows.Forms.Panel titles_panel;
         private System.Windows.Forms.Label stud_name_lbl;
-        private System.Windows.Forms.Button manage_student_button;
+        private System.Windows.Forms.Button exit_button;
         private System.Windows.Forms.ComboBox c_box;
         private System.Windows.Forms.Label flt_lbl;
         private System.Windows.Forms.Label search_lbl;
         private System.Windows.Forms.ComboBox f_box;
         private System.Windows.Forms.TextBox filter_text;
         private System.Windows.Forms.Label total_labl;
+        private System.Windows.Forms.Button delete_student_button;
         private System.Windows.Forms.Button class_setup_button;
-        private System.Windows.Forms.Button history_btn;
-        private System.Windows.Forms.Button deletestu;
-        private System.Windows.Forms.Button support;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button fee_type_setup_button;
+        private System.Windows.Forms.Button manage_student_button;
+        private System.Windows.Forms.Button stud_history_button;
+        private System.Windows.Forms.Button customer_care_button;
         private int class_id = 0;
         /// <summary>
         /// Stays false while LoadFormData rebinds c_box, so the SelectedIndexChanged events raised
@@ -98,7 +98,7 @@ namespace SchoolFeeSoftware
             f.ShowDialog();
         }
 
-        private void stud_setup_button_Click(object sender, EventArgs e)
+        private void fee_type_setup_button_Click(object sender, EventArgs e)
         {
             Form f = new frmManageFeeType(this, data_grid.SelectedRows);
             f.ShowDialog();
@@ -146,7 +146,7 @@ namespace SchoolFeeSoftware
             }
         }
 
-        private void deletestu_Click(object sender, EventArgs e)
+        private void delete_student_button_Click(object sender, EventArgs e)
         {
             if (data_grid.SelectedRows.Count == 0)
             {
@@ -164,7 +164,7 @@ namespace SchoolFeeSoftware
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void customer_care_button_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start("mailto:support@vendor.example");
         }
@@ -342,14 +342,14 @@ namespace SchoolFeeSoftware
             this.footer = new System.Windows.Forms.Panel();
             this.t_rows = new System.Windows.Forms.Label();
             this.search_me = new System.Windows.Forms.Panel();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
-            this.support = new System.Windows.Forms.Button();
-            this.deletestu = new System.Windows.Forms.Button();
-            this.history_btn = new System.Windows.Forms.Button();
-            this.class_setup_button = new System.Windows.Forms.Button();
-            this.stud_setup_button = new System.Windows.Forms.Button();
+            this.customer_care_button = new System.Windows.Forms.Button();
+            this.stud_history_button = new System.Windows.Forms.Button();
             this.manage_student_button = new System.Windows.Forms.Button();
+            this.fee_type_setup_button = new System.Windows.Forms.Button();
+            this.class_setup_button = new System.Windows.Forms.Button();
+            this.delete_student_button = new System.Windows.Forms.Button();
+            this.fees_payment_button = new System.Windows.Forms.Button();
+            this.exit_button = new System.Windows.Forms.Button();
             this.total_labl = new System.Windows.Forms.Label();
             this.filter_text = new System.Windows.Forms.TextBox();
             this.search_lbl = new System.Windows.Forms.Label();
@@ -490,20 +490,20 @@ namespace SchoolFeeSoftware
             // 
             this.search_me.AutoSize = true;
             this.search_me.BackColor = System.Drawing.Color.Gray;
-            this.search_me.Controls.Add(this.button2);
-            this.search_me.Controls.Add(this.button1);
-            this.search_me.Controls.Add(this.support);
-            this.search_me.Controls.Add(this.deletestu);
-            this.search_me.Controls.Add(this.history_btn);
+            this.search_me.Controls.Add(this.customer_care_button);
+            this.search_me.Controls.Add(this.stud_history_button);
+            this.search_me.Controls.Add(this.manage_student_button);
+            this.search_me.Controls.Add(this.fee_type_setup_button);
             this.search_me.Controls.Add(this.class_setup_button);
+            this.search_me.Controls.Add(this.delete_student_button);
             this.search_me.Controls.Add(this.total_labl);
             this.search_me.Controls.Add(this.filter_text);
             this.search_me.Controls.Add(this.search_lbl);
             this.search_me.Controls.Add(this.f_box);
             this.search_me.Controls.Add(this.flt_lbl);
             this.search_me.Controls.Add(this.c_box);
-            this.search_me.Controls.Add(this.manage_student_button);
-            this.search_me.Controls.Add(this.stud_setup_button);
+            this.search_me.Controls.Add(this.exit_button);
+            this.search_me.Controls.Add(this.fees_payment_button);
             this.search_me.Dock = System.Windows.Forms.DockStyle.Top;
             this.search_me.Location = new System.Drawing.Point(4, 4);
             this.search_me.Margin = new System.Windows.Forms.Padding(2);
@@ -512,117 +512,117 @@ namespace SchoolFeeSoftware
             this.search_me.Size = new System.Drawing.Size(1027, 100);
             this.search_me.TabIndex = 100;
             // 
-            // button2
+            // customer_care_button
             // 
-            this.button2.AutoSize = true;
-            this.button2.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button2.ForeColor = System.Drawing.Color.Gray;
-            this.button2.Location = new System.Drawing.Point(831, 53);
-            this.button2.Margin = new System.Windows.Forms.Padding(2);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(144, 41);
-            this.button2.TabIndex = 9;
-            this.button2.Text = "Customer Care";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.customer_care_button.AutoSize = true;
+            this.customer_care_button.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.customer_care_button.ForeColor = System.Drawing.Color.Gray;
+            this.customer_care_button.Location = new System.Drawing.Point(831, 53);
+            this.customer_care_button.Margin = new System.Windows.Forms.Padding(2);
+            this.customer_care_button.Name = "customer_care_button";
+            this.customer_care_button.Size = new System.Drawing.Size(144, 41);
+            this.customer_care_button.TabIndex = 9;
+            this.customer_care_button.Text = "Customer Care";
+            this.customer_care_button.UseVisualStyleBackColor = true;
+            this.customer_care_button.Click += new System.EventHandler(this.customer_care_button_Click);
             // 
-            // button1
+            // stud_history_button
             // 
-            this.button1.AutoSize = true;
-            this.button1.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button1.ForeColor = System.Drawing.Color.Gray;
-            this.button1.Location = new System.Drawing.Point(698, 53);
-            this.button1.Margin = new System.Windows.Forms.Padding(2);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(131, 41);
-            this.button1.TabIndex = 8;
-            this.button1.Text = "Manage History";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.stud_history_button_Click);
-            // 
-            // support
-            // 
-            this.support.AutoSize = true;
-            this.support.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.support.ForeColor = System.Drawing.Color.Gray;
-            this.support.Location = new System.Drawing.Point(283, 53);
-            this.support.Margin = new System.Windows.Forms.Padding(2);
-            this.support.Name = "support";
-            this.support.Size = new System.Drawing.Size(140, 41);
-            this.support.TabIndex = 5;
-            this.support.Text = "Manage Students";
-            this.support.UseVisualStyleBackColor = true;
-            this.support.Click += new System.EventHandler(this.manage_student_button_Click);
-            // 
-            // deletestu
-            // 
-            this.deletestu.AutoSize = true;
-            this.deletestu.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.deletestu.ForeColor = System.Drawing.Color.Gray;
-            this.deletestu.Location = new System.Drawing.Point(130, 53);
-            this.deletestu.Margin = new System.Windows.Forms.Padding(2);
-            this.deletestu.Name = "deletestu";
-            this.deletestu.Size = new System.Drawing.Size(152, 41);
-            this.deletestu.TabIndex = 4;
-            this.deletestu.Text = "Manage Fee Types";
-            this.deletestu.UseVisualStyleBackColor = true;
-            this.deletestu.Click += new System.EventHandler(this.stud_setup_button_Click);
-            // 
-            // history_btn
-            // 
-            this.history_btn.AutoSize = true;
-            this.history_btn.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.history_btn.ForeColor = System.Drawing.Color.Gray;
-            this.history_btn.Location = new System.Drawing.Point(8, 53);
-            this.history_btn.Margin = new System.Windows.Forms.Padding(2);
-            this.history_btn.Name = "history_btn";
-            this.history_btn.Size = new System.Drawing.Size(119, 41);
-            this.history_btn.TabIndex = 3;
-            this.history_btn.Text = "Manage Classes";
-            this.history_btn.UseVisualStyleBackColor = true;
-            this.history_btn.Click += new System.EventHandler(this.class_setup_button_Click);
-            // 
-            // class_setup_button
-            // 
-            this.class_setup_button.AutoSize = true;
-            this.class_setup_button.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.class_setup_button.ForeColor = System.Drawing.Color.Gray;
-            this.class_setup_button.Location = new System.Drawing.Point(424, 53);
-            this.class_setup_button.Margin = new System.Windows.Forms.Padding(2);
-            this.class_setup_button.Name = "class_setup_button";
-            this.class_setup_button.Size = new System.Drawing.Size(141, 41);
-            this.class_setup_button.TabIndex = 6;
-            this.class_setup_button.Text = "Delete Student";
-            this.class_setup_button.UseVisualStyleBackColor = true;
-            this.class_setup_button.Click += new System.EventHandler(this.deletestu_Click);
-            // 
-            // stud_setup_button
-            // 
-            this.stud_setup_button.AutoSize = true;
-            this.stud_setup_button.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.stud_setup_button.ForeColor = System.Drawing.Color.Gray;
-            this.stud_setup_button.Location = new System.Drawing.Point(566, 53);
-            this.stud_setup_button.Margin = new System.Windows.Forms.Padding(2);
-            this.stud_setup_button.Name = "stud_setup_button";
-            this.stud_setup_button.Size = new System.Drawing.Size(124, 41);
-            this.stud_setup_button.TabIndex = 7;
-            this.stud_setup_button.Text = "Take Fees";
-            this.stud_setup_button.UseVisualStyleBackColor = true;
-            this.stud_setup_button.Click += new System.EventHandler(this.fees_payment_button_Click);
+            this.stud_history_button.AutoSize = true;
+            this.stud_history_button.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.stud_history_button.ForeColor = System.Drawing.Color.Gray;
+            this.stud_history_button.Location = new System.Drawing.Point(698, 53);
+            this.stud_history_button.Margin = new System.Windows.Forms.Padding(2);
+            this.stud_history_button.Name = "stud_history_button";
+            this.stud_history_button.Size = new System.Drawing.Size(131, 41);
+            this.stud_history_button.TabIndex = 8;
+            this.stud_history_button.Text = "Manage History";
+            this.stud_history_button.UseVisualStyleBackColor = true;
+            this.stud_history_button.Click += new System.EventHandler(this.stud_history_button_Click);
             // 
             // manage_student_button
             // 
             this.manage_student_button.AutoSize = true;
             this.manage_student_button.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.manage_student_button.ForeColor = System.Drawing.Color.Gray;
-            this.manage_student_button.Location = new System.Drawing.Point(979, 53);
+            this.manage_student_button.Location = new System.Drawing.Point(283, 53);
             this.manage_student_button.Margin = new System.Windows.Forms.Padding(2);
             this.manage_student_button.Name = "manage_student_button";
-            this.manage_student_button.Size = new System.Drawing.Size(112, 41);
-            this.manage_student_button.TabIndex = 10;
-            this.manage_student_button.Text = "Exit";
+            this.manage_student_button.Size = new System.Drawing.Size(140, 41);
+            this.manage_student_button.TabIndex = 5;
+            this.manage_student_button.Text = "Manage Students";
             this.manage_student_button.UseVisualStyleBackColor = true;
-            this.manage_student_button.Click += new System.EventHandler(this.exit_button_Click);
+            this.manage_student_button.Click += new System.EventHandler(this.manage_student_button_Click);
+            // 
+            // fee_type_setup_button
+            // 
+            this.fee_type_setup_button.AutoSize = true;
+            this.fee_type_setup_button.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.fee_type_setup_button.ForeColor = System.Drawing.Color.Gray;
+            this.fee_type_setup_button.Location = new System.Drawing.Point(130, 53);
+            this.fee_type_setup_button.Margin = new System.Windows.Forms.Padding(2);
+            this.fee_type_setup_button.Name = "fee_type_setup_button";
+            this.fee_type_setup_button.Size = new System.Drawing.Size(152, 41);
+            this.fee_type_setup_button.TabIndex = 4;
+            this.fee_type_setup_button.Text = "Manage Fee Types";
+            this.fee_type_setup_button.UseVisualStyleBackColor = true;
+            this.fee_type_setup_button.Click += new System.EventHandler(this.fee_type_setup_button_Click);
+            // 
+            // class_setup_button
+            // 
+            this.class_setup_button.AutoSize = true;
+            this.class_setup_button.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.class_setup_button.ForeColor = System.Drawing.Color.Gray;
+            this.class_setup_button.Location = new System.Drawing.Point(8, 53);
+            this.class_setup_button.Margin = new System.Windows.Forms.Padding(2);
+            this.class_setup_button.Name = "class_setup_button";
+            this.class_setup_button.Size = new System.Drawing.Size(119, 41);
+            this.class_setup_button.TabIndex = 3;
+            this.class_setup_button.Text = "Manage Classes";
+            this.class_setup_button.UseVisualStyleBackColor = true;
+            this.class_setup_button.Click += new System.EventHandler(this.class_setup_button_Click);
+            // 
+            // delete_student_button
+            // 
+            this.delete_student_button.AutoSize = true;
+            this.delete_student_button.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.delete_student_button.ForeColor = System.Drawing.Color.Gray;
+            this.delete_student_button.Location = new System.Drawing.Point(424, 53);
+            this.delete_student_button.Margin = new System.Windows.Forms.Padding(2);
+            this.delete_student_button.Name = "delete_student_button";
+            this.delete_student_button.Size = new System.Drawing.Size(141, 41);
+            this.delete_student_button.TabIndex = 6;
+            this.delete_student_button.Text = "Delete Student";
+            this.delete_student_button.UseVisualStyleBackColor = true;
+            this.delete_student_button.Click += new System.EventHandler(this.delete_student_button_Click);
+            // 
+            // fees_payment_button
+            // 
+            this.fees_payment_button.AutoSize = true;
+            this.fees_payment_button.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.fees_payment_button.ForeColor = System.Drawing.Color.Gray;
+            this.fees_payment_button.Location = new System.Drawing.Point(566, 53);
+            this.fees_payment_button.Margin = new System.Windows.Forms.Padding(2);
+            this.fees_payment_button.Name = "fees_payment_button";
+            this.fees_payment_button.Size = new System.Drawing.Size(124, 41);
+            this.fees_payment_button.TabIndex = 7;
+            this.fees_payment_button.Text = "Take Fees";
+            this.fees_payment_button.UseVisualStyleBackColor = true;
+            this.fees_payment_button.Click += new System.EventHandler(this.fees_payment_button_Click);
+            // 
+            // exit_button
+            // 
+            this.exit_button.AutoSize = true;
+            this.exit_button.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.exit_button.ForeColor = System.Drawing.Color.Gray;
+            this.exit_button.Location = new System.Drawing.Point(979, 53);
+            this.exit_button.Margin = new System.Windows.Forms.Padding(2);
+            this.exit_button.Name = "exit_button";
+            this.exit_button.Size = new System.Drawing.Size(112, 41);
+            this.exit_button.TabIndex = 10;
+            this.exit_button.Text = "Exit";
+            this.exit_button.UseVisualStyleBackColor = true;
+            this.exit_button.Click += new System.EventHandler(this.exit_button_Click);
             // 
             // total_labl
             // 
@@ -1107,21 +1107,19 @@ namespace SchoolFeeSoftware
         }
 
         /// <summary>
-        /// Buttons are laid out left to right in field order, each 10 pixels after the previous
-        /// one. Field names do not match the captions: deletestu shows Manage Fee Types and
-        /// class_setup_button shows Delete Student, so change captions and positions together.
+        /// Buttons are laid out left to right, each 10 pixels after the previous one.
         /// </summary>
         private void BestFit()
         {
             // The grid fills the client height left after the tool panel and the title panel.
             data_grid.Height = ClientSize.Height - this.tool_panel.Height - this.titles_panel.Height;
-            deletestu.Left = this.history_btn.Width + 10 + 10;
-            support.Left = this.deletestu.Left + this.deletestu.Width + 10;
-            class_setup_button.Left = this.support.Left + this.support.Width + 10;
-            stud_setup_button.Left = this.class_setup_button.Left + this.class_setup_button.Width + 10;
-            button1.Left = this.stud_setup_button.Left + this.stud_setup_button.Width + 10;
-            button2.Left = this.button1.Left + this.button1.Width + 10;
-            manage_student_button.Left = this.button2.Left + this.button2.Width + 10;
+            fee_type_setup_button.Left = this.class_setup_button.Width + 10 + 10;
+            manage_student_button.Left = this.fee_type_setup_button.Left + this.fee_type_setup_button.Width + 10;
+            delete_student_button.Left = this.manage_student_button.Left + this.manage_student_button.Width + 10;
+            fees_payment_button.Left = this.delete_student_button.Left + this.delete_student_button.Width + 10;
+            stud_history_button.Left = this.fees_payment_button.Left + this.fees_payment_button.Width + 10;
+            customer_care_button.Left = this.stud_history_button.Left + this.stud_history_button.Width + 10;
+            exit_button.Left = this.customer_care_button.Left + this.customer_care_button.Width + 10;
         }
 
         private void filter_text_KeyDown(object sender, KeyEventArgs e)
