@@ -10,26 +10,25 @@ namespace SchoolFeeSoftware
         DataGridViewSelectedRowCollection parent_form_selected_rows;
         frmCustomMessageBox frmMessage;
         DataAccess.SqliteDatabase obj_schoolFeeFunction;
-        DataTable dt_studentInfor;
 
         private System.Windows.Forms.Panel pnAllContent;
         private System.Windows.Forms.Panel pnBottomCliendSize;
         private System.Windows.Forms.Button btUpdateStudentInfor;
         private System.Windows.Forms.Panel pnFirst;
-        private System.Windows.Forms.TextBox txtLastName;
-        private System.Windows.Forms.Label lbLastName;
+        private System.Windows.Forms.TextBox txtFirstName;
+        private System.Windows.Forms.Label lbFirstName;
         private System.Windows.Forms.Panel pnTop;
         private System.Windows.Forms.Label lbHeadLabel;
         private System.Windows.Forms.TextBox txtIdCardNumber;
         private System.Windows.Forms.Label lbIdCardNumber;
-        private System.Windows.Forms.Label lbCollectGold;
+        private System.Windows.Forms.Label lbDateOfBirth;
         private System.Windows.Forms.TextBox txtNo;
         private System.Windows.Forms.Label lbNo;
         private System.Windows.Forms.Label lbRoom;
-        private System.Windows.Forms.Label lbAddress;
+        private System.Windows.Forms.Label lbGender;
         private System.Windows.Forms.TextBox txtAddress;
-        private System.Windows.Forms.Label lbFirstName;
-        private System.Windows.Forms.TextBox txtFirstName;
+        private System.Windows.Forms.Label lbAddress;
+        private System.Windows.Forms.TextBox txtLastName;
         private System.Windows.Forms.Label lbSurname;
         private System.Windows.Forms.ComboBox cbRoom;
         private System.Windows.Forms.ComboBox cbGender;
@@ -79,8 +78,8 @@ namespace SchoolFeeSoftware
                     if (string.IsNullOrWhiteSpace(alert_wrong_input))
                     {
                         /* add data */
-                        string first_name = txtLastName.Text.ToString().Trim();
-                        string last_name = txtFirstName.Text.ToString().Trim();
+                        string first_name = txtFirstName.Text.ToString().Trim();
+                        string last_name = txtLastName.Text.ToString().Trim();
                         string address = txtAddress.Text.ToString().Trim();
                         string gender = cbGender.Text.ToString();
                         // SelectedValue comes from the ValueMember set in loadFormData. If no room
@@ -170,8 +169,8 @@ namespace SchoolFeeSoftware
                     {
                         /* add data */
                         int student_id = Convert.ToInt32(parent_form_selected_rows[0].Cells["STUDENT_ID"].Value.ToString());
-                        string first_name = txtLastName.Text.ToString().Trim();
-                        string last_name = txtFirstName.Text.ToString().Trim();
+                        string first_name = txtFirstName.Text.ToString().Trim();
+                        string last_name = txtLastName.Text.ToString().Trim();
                         string address = txtAddress.Text.ToString().Trim();
                         string gender = cbGender.Text.ToString();
                         int room_id = Convert.ToInt32(cbRoom.SelectedValue.ToString());
@@ -250,8 +249,8 @@ namespace SchoolFeeSoftware
         /// </summary>
         private void resetForm()
         {
-            txtLastName.Text = "";
             txtFirstName.Text = "";
+            txtLastName.Text = "";
             txtAddress.Text = "";
             txtNo.Text = "";
             txtIdCardNumber.Text = "";
@@ -336,17 +335,17 @@ namespace SchoolFeeSoftware
             this.cbGender = new System.Windows.Forms.ComboBox();
             this.txtIdCardNumber = new System.Windows.Forms.TextBox();
             this.lbIdCardNumber = new System.Windows.Forms.Label();
-            this.lbCollectGold = new System.Windows.Forms.Label();
+            this.lbDateOfBirth = new System.Windows.Forms.Label();
             this.txtNo = new System.Windows.Forms.TextBox();
             this.lbNo = new System.Windows.Forms.Label();
             this.lbRoom = new System.Windows.Forms.Label();
-            this.lbAddress = new System.Windows.Forms.Label();
+            this.lbGender = new System.Windows.Forms.Label();
             this.txtAddress = new System.Windows.Forms.TextBox();
-            this.lbFirstName = new System.Windows.Forms.Label();
-            this.txtFirstName = new System.Windows.Forms.TextBox();
-            this.lbSurname = new System.Windows.Forms.Label();
+            this.lbAddress = new System.Windows.Forms.Label();
             this.txtLastName = new System.Windows.Forms.TextBox();
-            this.lbLastName = new System.Windows.Forms.Label();
+            this.lbSurname = new System.Windows.Forms.Label();
+            this.txtFirstName = new System.Windows.Forms.TextBox();
+            this.lbFirstName = new System.Windows.Forms.Label();
             this.pnTop = new System.Windows.Forms.Panel();
             this.lbHeadLabel = new System.Windows.Forms.Label();
             this.pnAllContent.SuspendLayout();
@@ -451,17 +450,17 @@ namespace SchoolFeeSoftware
             this.pnFirst.Controls.Add(this.cbGender);
             this.pnFirst.Controls.Add(this.txtIdCardNumber);
             this.pnFirst.Controls.Add(this.lbIdCardNumber);
-            this.pnFirst.Controls.Add(this.lbCollectGold);
+            this.pnFirst.Controls.Add(this.lbDateOfBirth);
             this.pnFirst.Controls.Add(this.txtNo);
             this.pnFirst.Controls.Add(this.lbNo);
             this.pnFirst.Controls.Add(this.lbRoom);
-            this.pnFirst.Controls.Add(this.lbAddress);
+            this.pnFirst.Controls.Add(this.lbGender);
             this.pnFirst.Controls.Add(this.txtAddress);
-            this.pnFirst.Controls.Add(this.lbFirstName);
-            this.pnFirst.Controls.Add(this.txtFirstName);
-            this.pnFirst.Controls.Add(this.lbSurname);
+            this.pnFirst.Controls.Add(this.lbAddress);
             this.pnFirst.Controls.Add(this.txtLastName);
-            this.pnFirst.Controls.Add(this.lbLastName);
+            this.pnFirst.Controls.Add(this.lbSurname);
+            this.pnFirst.Controls.Add(this.txtFirstName);
+            this.pnFirst.Controls.Add(this.lbFirstName);
             this.pnFirst.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnFirst.Location = new System.Drawing.Point(0, 33);
             this.pnFirst.Margin = new System.Windows.Forms.Padding(2);
@@ -535,16 +534,16 @@ namespace SchoolFeeSoftware
             this.lbIdCardNumber.TabIndex = 100;
             this.lbIdCardNumber.Text = "เลขบัตรประชาชน :";
             // 
-            // lbCollectGold
+            // lbDateOfBirth
             // 
-            this.lbCollectGold.AutoSize = true;
-            this.lbCollectGold.Font = new System.Drawing.Font("Tahoma", 12F);
-            this.lbCollectGold.Location = new System.Drawing.Point(19, 316);
-            this.lbCollectGold.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.lbCollectGold.Name = "lbCollectGold";
-            this.lbCollectGold.Size = new System.Drawing.Size(43, 18);
-            this.lbCollectGold.TabIndex = 100;
-            this.lbCollectGold.Text = "วันเกิด :";
+            this.lbDateOfBirth.AutoSize = true;
+            this.lbDateOfBirth.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.lbDateOfBirth.Location = new System.Drawing.Point(19, 316);
+            this.lbDateOfBirth.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.lbDateOfBirth.Name = "lbDateOfBirth";
+            this.lbDateOfBirth.Size = new System.Drawing.Size(43, 18);
+            this.lbDateOfBirth.TabIndex = 100;
+            this.lbDateOfBirth.Text = "วันเกิด :";
             // 
             // txtNo
             // 
@@ -578,16 +577,16 @@ namespace SchoolFeeSoftware
             this.lbRoom.TabIndex = 100;
             this.lbRoom.Text = "ห้อง* :";
             // 
-            // lbAddress
+            // lbGender
             // 
-            this.lbAddress.AutoSize = true;
-            this.lbAddress.Font = new System.Drawing.Font("Tahoma", 12F);
-            this.lbAddress.Location = new System.Drawing.Point(19, 170);
-            this.lbAddress.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.lbAddress.Name = "lbAddress";
-            this.lbAddress.Size = new System.Drawing.Size(60, 18);
-            this.lbAddress.TabIndex = 100;
-            this.lbAddress.Text = "เพศ* :";
+            this.lbGender.AutoSize = true;
+            this.lbGender.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.lbGender.Location = new System.Drawing.Point(19, 170);
+            this.lbGender.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.lbGender.Name = "lbGender";
+            this.lbGender.Size = new System.Drawing.Size(60, 18);
+            this.lbGender.TabIndex = 100;
+            this.lbGender.Text = "เพศ* :";
             // 
             // txtAddress
             // 
@@ -599,26 +598,26 @@ namespace SchoolFeeSoftware
             this.txtAddress.Size = new System.Drawing.Size(226, 26);
             this.txtAddress.TabIndex = 2;
             // 
-            // lbFirstName
+            // lbAddress
             // 
-            this.lbFirstName.AutoSize = true;
-            this.lbFirstName.Font = new System.Drawing.Font("Tahoma", 12F);
-            this.lbFirstName.Location = new System.Drawing.Point(19, 121);
-            this.lbFirstName.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.lbFirstName.Name = "lbFirstName";
-            this.lbFirstName.Size = new System.Drawing.Size(102, 18);
-            this.lbFirstName.TabIndex = 100;
-            this.lbFirstName.Text = "ที่อยู่/สถานที่เกิด :";
+            this.lbAddress.AutoSize = true;
+            this.lbAddress.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.lbAddress.Location = new System.Drawing.Point(19, 121);
+            this.lbAddress.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.lbAddress.Name = "lbAddress";
+            this.lbAddress.Size = new System.Drawing.Size(102, 18);
+            this.lbAddress.TabIndex = 100;
+            this.lbAddress.Text = "ที่อยู่/สถานที่เกิด :";
             // 
-            // txtFirstName
+            // txtLastName
             // 
-            this.txtFirstName.Font = new System.Drawing.Font("Tahoma", 12F);
-            this.txtFirstName.Location = new System.Drawing.Point(134, 69);
-            this.txtFirstName.Margin = new System.Windows.Forms.Padding(2);
-            this.txtFirstName.MaxLength = 200;
-            this.txtFirstName.Name = "txtFirstName";
-            this.txtFirstName.Size = new System.Drawing.Size(226, 26);
-            this.txtFirstName.TabIndex = 1;
+            this.txtLastName.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.txtLastName.Location = new System.Drawing.Point(134, 69);
+            this.txtLastName.Margin = new System.Windows.Forms.Padding(2);
+            this.txtLastName.MaxLength = 200;
+            this.txtLastName.Name = "txtLastName";
+            this.txtLastName.Size = new System.Drawing.Size(226, 26);
+            this.txtLastName.TabIndex = 1;
             // 
             // lbSurname
             // 
@@ -631,26 +630,26 @@ namespace SchoolFeeSoftware
             this.lbSurname.TabIndex = 100;
             this.lbSurname.Text = "นามสกุล* :";
             // 
-            // txtLastName
+            // txtFirstName
             // 
-            this.txtLastName.Font = new System.Drawing.Font("Tahoma", 12F);
-            this.txtLastName.Location = new System.Drawing.Point(134, 20);
-            this.txtLastName.Margin = new System.Windows.Forms.Padding(2);
-            this.txtLastName.MaxLength = 200;
-            this.txtLastName.Name = "txtLastName";
-            this.txtLastName.Size = new System.Drawing.Size(226, 26);
-            this.txtLastName.TabIndex = 0;
+            this.txtFirstName.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.txtFirstName.Location = new System.Drawing.Point(134, 20);
+            this.txtFirstName.Margin = new System.Windows.Forms.Padding(2);
+            this.txtFirstName.MaxLength = 200;
+            this.txtFirstName.Name = "txtFirstName";
+            this.txtFirstName.Size = new System.Drawing.Size(226, 26);
+            this.txtFirstName.TabIndex = 0;
             // 
-            // lbLastName
+            // lbFirstName
             // 
-            this.lbLastName.AutoSize = true;
-            this.lbLastName.Font = new System.Drawing.Font("Tahoma", 12F);
-            this.lbLastName.Location = new System.Drawing.Point(19, 24);
-            this.lbLastName.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.lbLastName.Name = "lbLastName";
-            this.lbLastName.Size = new System.Drawing.Size(50, 18);
-            this.lbLastName.TabIndex = 100;
-            this.lbLastName.Text = "ชื่อ* :";
+            this.lbFirstName.AutoSize = true;
+            this.lbFirstName.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.lbFirstName.Location = new System.Drawing.Point(19, 24);
+            this.lbFirstName.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.lbFirstName.Name = "lbFirstName";
+            this.lbFirstName.Size = new System.Drawing.Size(50, 18);
+            this.lbFirstName.TabIndex = 100;
+            this.lbFirstName.Text = "ชื่อ* :";
             // 
             // pnTop
             // 
@@ -732,8 +731,8 @@ namespace SchoolFeeSoftware
                 /* ให้ cb แสดงค่า default */
                 if (parent_form_selected_rows.Count > 0)
                 {
-                    txtLastName.Text = parent_form_selected_rows[0].Cells["FIRST_NAME"].Value.ToString();
-                    txtFirstName.Text = parent_form_selected_rows[0].Cells["LAST_NAME"].Value.ToString();
+                    txtFirstName.Text = parent_form_selected_rows[0].Cells["FIRST_NAME"].Value.ToString();
+                    txtLastName.Text = parent_form_selected_rows[0].Cells["LAST_NAME"].Value.ToString();
                     txtAddress.Text = parent_form_selected_rows[0].Cells["ADDRESS"].Value.ToString();
                     cbGender.Text = parent_form_selected_rows[0].Cells["GENDER"].Value.ToString();
                     // SelectedValue is set as a string. It selects an item only if it matches the
@@ -799,8 +798,8 @@ namespace SchoolFeeSoftware
             {
                 // All five text boxes must hold non-whitespace text. Gender and room are not
                 // checked here because both are drop-down lists.
-                if (!(string.IsNullOrWhiteSpace(txtLastName.Text.ToString())) &&
-               !(string.IsNullOrWhiteSpace(txtFirstName.Text.ToString())) &&
+                if (!(string.IsNullOrWhiteSpace(txtFirstName.Text.ToString())) &&
+               !(string.IsNullOrWhiteSpace(txtLastName.Text.ToString())) &&
                !(string.IsNullOrWhiteSpace(txtAddress.Text.ToString())) &&
                !(string.IsNullOrWhiteSpace(txtNo.Text.ToString())) &&
                !(string.IsNullOrWhiteSpace(txtIdCardNumber.Text.ToString())))
