@@ -213,7 +213,7 @@ namespace SchoolFeeSoftware
             }
         }
 
-        private System.Data.DataTable Balace(System.Data.DataTable dt)
+        private System.Data.DataTable AddFeeColumns(System.Data.DataTable dt)
         {
             try
             {
@@ -307,7 +307,7 @@ namespace SchoolFeeSoftware
 
         /// <summary>
         /// Order matters: the connection must open first, the header values load before the grid,
-        /// and LoadFormData sets class_id before LoadStudents uses it in Balace.
+        /// and LoadFormData sets class_id before LoadStudents uses it in AddFeeColumns.
         /// </summary>
         private void frmMain_Load(object sender, EventArgs e)
         {
@@ -826,7 +826,7 @@ namespace SchoolFeeSoftware
             {
                 dt_all_fees = new System.Data.DataTable();
                 dt_all_fees = database.LoadStudentFees();
-                dt_all_fees = Balace(dt_all_fees);
+                dt_all_fees = AddFeeColumns(dt_all_fees);
 
                 // Clearing DataSource first lets the fixed column layout below replace any columns
                 // left from an earlier load.
