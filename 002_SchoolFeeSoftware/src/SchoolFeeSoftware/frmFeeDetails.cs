@@ -77,7 +77,7 @@ namespace SchoolFeeSoftware
 
         /*
         =============================================================================
-         Constructor for Add Fee Detail Form
+         Constructor for Fee Details Form
         =============================================================================
         */
         public frmFeeDetails(frmMain form_main, DataGridViewSelectedRowCollection parent_form_selected_rows, string school_name)
@@ -532,10 +532,10 @@ namespace SchoolFeeSoftware
                         return;
                     }
 
-                    int pm_school_code = Convert.ToInt32(this.parent_form_selected_rows[0]
+                    int student_id = Convert.ToInt32(this.parent_form_selected_rows[0]
                         .Cells[dbg.kwRDdfXfFS(8818)].Value.ToString());
 
-                    int student_id = Convert.ToInt32(this.parent_form_selected_rows[0]
+                    int school_code = Convert.ToInt32(this.parent_form_selected_rows[0]
                         .Cells[dbg.kwRDdfXfFS(11672)].Value.ToString());
 
                     int convertible_type_id = Convert.ToInt32(this.cmb_payment_method.SelectedValue.ToString());
@@ -550,7 +550,7 @@ namespace SchoolFeeSoftware
                     string toward_date = this.dtp_towards.Text.ToString();
                     string remarks = this.txt_fee_Remarks.Text.ToString().Trim();
 
-                    string output = this.DBClass.InsertFeeDeposit(pm_school_code, student_id, convertible_type_id, feeamount,
+                    string output = this.DBClass.InsertFeeDeposit(student_id, school_code, convertible_type_id, feeamount,
                         discountamount, outstandingamount, actualdeposits, deposit_date, toward_date, remarks);
                     // A non-empty result from the insert is treated as an error message. The
                     // fields are kept so the entry can be corrected.
@@ -596,7 +596,7 @@ namespace SchoolFeeSoftware
          Close the database and reload the parent form rows.
         =============================================================================
         */
-        private void frmAddFeeDetail_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmFeeDetails_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The connection is closed before the parent reloads. The parent's selected row
             // indexes are passed so its selection can be restored.
@@ -617,7 +617,7 @@ namespace SchoolFeeSoftware
          Set Initial values to controls and data grid
         =============================================================================
         */
-        private void frmAddFeeDetail_Load(object sender, EventArgs e)
+        private void frmFeeDetails_Load(object sender, EventArgs e)
         {
             this.DBClass = new DataAccess.SqliteDatabase();
             string strOutput = this.DBClass.OpenConnection();
@@ -976,7 +976,7 @@ namespace SchoolFeeSoftware
                 this.txt_Outstanding.Name = dbg.kwRDdfXfFS(17754);
                 this.txt_Outstanding.Size = new System.Drawing.Size(91, 26);
                 this.txt_Outstanding.TabIndex = 2;
-                this.txt_Outstanding.TextChanged += new System.EventHandler(this.txt_Arrears_TextChanged);
+                this.txt_Outstanding.TextChanged += new System.EventHandler(this.txt_Outstanding_TextChanged);
 
                 //
                 // dtp_deposit_date
@@ -1034,7 +1034,7 @@ namespace SchoolFeeSoftware
                 this.txt_FeeAmount.Name = dbg.kwRDdfXfFS(17894);
                 this.txt_FeeAmount.Size = new System.Drawing.Size(91, 26);
                 this.txt_FeeAmount.TabIndex = 0;
-                this.txt_FeeAmount.TextChanged += new System.EventHandler(this.txt_Fee_TextChanged);
+                this.txt_FeeAmount.TextChanged += new System.EventHandler(this.txt_FeeAmount_TextChanged);
 
                 //
                 // lbl_fee_amount
@@ -1457,8 +1457,8 @@ namespace SchoolFeeSoftware
                 this.MinimizeBox = false;
                 this.Name = dbg.kwRDdfXfFS(18682);
                 this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-                this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAddFeeDetail_FormClosing);
-                this.Load += new System.EventHandler(this.frmAddFeeDetail_Load);
+                this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmFeeDetails_FormClosing);
+                this.Load += new System.EventHandler(this.frmFeeDetails_Load);
                 this.pnl_top.ResumeLayout(false);
                 this.pnl_top.PerformLayout();
                 this.pnl_2ndheader.ResumeLayout(false);
@@ -1691,7 +1691,7 @@ namespace SchoolFeeSoftware
          If Fee Amount Modified, Calculate Deposit Amounts
         =============================================================================
         */
-        private void txt_Fee_TextChanged(object sender, EventArgs e)
+        private void txt_FeeAmount_TextChanged(object sender, EventArgs e)
         {
             this.calculate_deposit_amount();
         }
@@ -1711,7 +1711,7 @@ namespace SchoolFeeSoftware
          If Outstanding Amount Modified, Calculate Deposit Amounts
         =============================================================================
         */
-        private void txt_Arrears_TextChanged(object sender, EventArgs e)
+        private void txt_Outstanding_TextChanged(object sender, EventArgs e)
         {
             this.calculate_deposit_amount();
         }
