@@ -56,7 +56,7 @@
                     }
 
                 }
-                catch (SQLiteException ex)
+                catch (SQLiteException)
                 {
                     // A failed query reaches the caller, which reports it.
                     throw;
@@ -90,7 +90,7 @@
                     }
 
                 }
-                catch (SQLiteException ex)
+                catch (SQLiteException)
                 {
                     // A failed query reaches the caller, which reports it.
                     throw;
@@ -287,7 +287,7 @@
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
                 }
-                catch (SQLiteException ex)
+                catch (SQLiteException)
                 {
 
                 }
@@ -308,7 +308,7 @@
                     adapter.Fill(table);
 
                 }
-                catch (SQLiteException ex)
+                catch (SQLiteException)
                 {
 
                 }
@@ -328,7 +328,7 @@
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
                 }
-                catch (SQLiteException ex)
+                catch (SQLiteException)
                 {
 
                 }
@@ -352,7 +352,7 @@
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
                 }
-                catch (SQLiteException ex)
+                catch (SQLiteException)
                 {
 
                 }
@@ -396,7 +396,7 @@
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
                 }
-                catch (SQLiteException ex)
+                catch (SQLiteException)
                 {
 
                 }
@@ -415,7 +415,7 @@
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
                 }
-                catch (SQLiteException ex)
+                catch (SQLiteException)
                 {
 
                 }
@@ -435,7 +435,7 @@
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
                 }
-                catch (SQLiteException ex)
+                catch (SQLiteException)
                 {
 
                 }
@@ -454,7 +454,7 @@
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
                 }
-                catch (SQLiteException ex)
+                catch (SQLiteException)
                 {
 
                 }
@@ -473,7 +473,7 @@
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
                 }
-                catch (SQLiteException ex)
+                catch (SQLiteException)
                 {
 
                 }
@@ -496,7 +496,7 @@
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
                 }
-                catch (SQLiteException ex)
+                catch (SQLiteException)
                 {
 
                 }
@@ -519,7 +519,7 @@
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
                 }
-                catch (SQLiteException ex)
+                catch (SQLiteException)
                 {
 
                 }
@@ -652,13 +652,13 @@
                     SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                     adapter.Fill(table);
                 }
-                catch (SQLiteException ex)
+                catch (SQLiteException)
                 {
                     // A failed query reaches the caller, which reports it.
                     throw;
                 }
 
-                exists = (table.Rows.Count > 0 ? true : false);
+                exists = table.Rows.Count > 0;
 
                 return exists;
             }

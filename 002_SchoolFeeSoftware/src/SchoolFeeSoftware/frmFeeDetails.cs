@@ -395,10 +395,9 @@ namespace SchoolFeeSoftware
                 dbTable.Columns.Add(dbg.kwRDdfXfFS(16852), typeof(DateTime));
                 dbTable.Columns.Add(dbg.kwRDdfXfFS(16886), typeof(DateTime));
 
-                DataTable dt_typetable = new DataTable();
                 // The payment-mode rows are loaded once and searched for each deposit instead of
                 // being queried per row.
-                dt_typetable = this.DBClass.LoadPaymentModes();
+                DataTable dt_typetable = this.DBClass.LoadPaymentModes();
 
                 int convertible_type_id = 0;
                 foreach (DataRow dbRow in dbTable.Rows)
@@ -1495,8 +1494,7 @@ namespace SchoolFeeSoftware
                     this.lbl_student_name.Text = dbg.kwRDdfXfFS(18728) + studentname;
 
                     // Fill Entry Data
-                    DataTable dt_typetable = new DataTable();
-                    dt_typetable = this.DBClass.LoadPaymentModes();
+                    DataTable dt_typetable = this.DBClass.LoadPaymentModes();
                     // The payment-mode combo is bound to the same table GenerateDataTable uses.
                     // Its selected value is the id that save_fee_details converts to an int.
                     this.cmb_payment_method.DataSource = dt_typetable;

@@ -75,8 +75,7 @@ namespace SchoolFeeSoftware
             {
                 // LoadPaymentModes serves as the fee type check; an empty result blocks the payment
                 // form.
-                System.Data.DataTable dt = new System.Data.DataTable();
-                dt = database.LoadPaymentModes();
+                System.Data.DataTable dt = database.LoadPaymentModes();
                 if (dt.Rows.Count == 0)
                 {
                     msg.Show("There are no fee types available. Please create Fee types first (Student Fees->Maintenance->Fee Types)");
@@ -132,8 +131,7 @@ namespace SchoolFeeSoftware
                 }
             }
 
-            System.Data.DataTable dt = new System.Data.DataTable();
-            dt = database.LoadClasses();
+            System.Data.DataTable dt = database.LoadClasses();
             if (dt.Rows.Count == 0)
             {
                 msg.Show("There are no classes available. Please create Class first (Student Fees->Maintenance->Class Setup)");
@@ -223,10 +221,8 @@ namespace SchoolFeeSoftware
                 dt.Columns.Add("new_days_beyond", Type.GetType("System.DateTime"));
                 dt.Columns["new_days_beyond"].AllowDBNull = true;
 
-                System.Data.DataTable new_dt = new System.Data.DataTable();
-                new_dt = database.LoadClasses();
-                System.Data.DataTable dt_class = new System.Data.DataTable();
-                dt_class = database.LoadFeeDueDates();
+                System.Data.DataTable new_dt = database.LoadClasses();
+                System.Data.DataTable dt_class = database.LoadFeeDueDates();
 
                 int class_level = 0;
                 int fees_type = 0;
@@ -797,8 +793,7 @@ namespace SchoolFeeSoftware
             c_index_changed = false;
             try
             {
-                System.Data.DataTable all_c = new System.Data.DataTable();
-                all_c = database.LoadClassList();
+                System.Data.DataTable all_c = database.LoadClassList();
                 c_box.DataSource = all_c;
                 c_box.DisplayMember = "class_name";
                 c_box.ValueMember = "new_id";
@@ -939,8 +934,7 @@ namespace SchoolFeeSoftware
         {
             try
             {
-                System.Data.DataTable dt_hosp = new System.Data.DataTable();
-                dt_hosp = database.LoadSettings();
+                System.Data.DataTable dt_hosp = database.LoadSettings();
                 if (dt_hosp.Rows.Count > 0)
                 {
                     stud_name_lbl.Text = dt_hosp.Rows[0]["value"].ToString().Trim();

@@ -324,8 +324,7 @@ namespace SchoolFeeSoftware
         {
             try
             {
-                DataTable _data = new DataTable();
-                _data = database.LoadClasses();
+                DataTable _data = database.LoadClasses();
 
                 // Clear out columns & data
                 ctlGridView.DataSource = null;

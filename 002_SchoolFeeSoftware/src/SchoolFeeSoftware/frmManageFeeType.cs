@@ -107,9 +107,8 @@ namespace SchoolFeeSoftware
                     messageBox.ShowDialog();
                 }
             }
-            catch (Exception error)
+            catch (Exception ex)
             {
-                Exception ex = error;
                 messageBox.Show("An error occurred while storing a fee type. Please retry or contact " +
                     "the administrator. Error : " + ex.Message);
                 messageBox.ShowDialog();
@@ -181,9 +180,8 @@ namespace SchoolFeeSoftware
                     messageBox.ShowDialog();
                 }
             }
-            catch (Exception error)
+            catch (Exception ex)
             {
-                Exception ex = error;
                 messageBox.Show("An error occurred while deleting a fee type. Please retry or contact " +
                     "the administrator. Error : " + ex.Message);
                 messageBox.ShowDialog();
@@ -266,9 +264,8 @@ namespace SchoolFeeSoftware
                     }
                 }
             }
-            catch (Exception error)
+            catch (Exception ex)
             {
-                Exception ex = error;
                 messageBox.Show("An error occurred while updating a fee type. Please retry or contact " +
                     "the administrator. Error : " + ex.Message);
                 messageBox.ShowDialog();
@@ -305,9 +302,8 @@ namespace SchoolFeeSoftware
 
                 }
             }
-            catch (Exception error)
+            catch (Exception ex)
             {
-                Exception ex = error;
                 messageBox.Show("An error occurred while customize the fee type data. " +
                     "Error : " + ex.Message);
                 messageBox.ShowDialog();
@@ -760,8 +756,7 @@ namespace SchoolFeeSoftware
         {
             try
             {
-                DataTable feeTypeData = new DataTable();
-                feeTypeData = CustomizeFeeTypeData(database.LoadFeeTypes());
+                DataTable feeTypeData = CustomizeFeeTypeData(database.LoadFeeTypes());
 
                 // The old source is detached before the columns are redefined, so the column setup
                 // does not run against bound data.
@@ -794,9 +789,8 @@ namespace SchoolFeeSoftware
                 dataGridView_FeeTypes.Refresh();
                 ClearInputs();
             }
-            catch (Exception error)
+            catch (Exception ex)
             {
-                Exception ex = error;
                 messageBox.Show("An error occurred while loading fee type data. Error : " +
                     ex.Message);
                 messageBox.ShowDialog();

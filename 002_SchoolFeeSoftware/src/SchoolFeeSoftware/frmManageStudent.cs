@@ -717,9 +717,8 @@ namespace SchoolFeeSoftware
             try
             {
                 /* find room information */
-                DataTable dt_roomInt = new DataTable();
                 /* inisialize */
-                dt_roomInt = obj_schoolFeeFunction.LoadRooms();
+                DataTable dt_roomInt = obj_schoolFeeFunction.LoadRooms();
                 /* DataSource และ ค่าที่ควรจะแสดงบน ComboBox */
                 cbRoom.DataSource = dt_roomInt;
                 // The room ComboBox is bound to the rows from LoadRooms. Its text comes from
