@@ -1723,8 +1723,6 @@ namespace SchoolFeeSoftware
         {
             // Returns an empty string when every entry is acceptable. Otherwise it returns the
             // message for the first failing check, and the checks run in the order written.
-            string result;
-            
             string output = "";
 
             try
@@ -1755,22 +1753,19 @@ namespace SchoolFeeSoftware
                     if (int.TryParse(this.txt_FeeAmount.Text.ToString(), out intvalue) == false)
                     {
                         output = dbg.kwRDdfXfFS(18946);
-                        result = output;
-                        return result;
+                        return output;
                     }
 
                     if (int.TryParse(this.txt_Discount.Text.ToString(), out intvalue) == false)
                     {
                         output = dbg.kwRDdfXfFS(18988);
-                        result = output;
-                        return result;
+                        return output;
                     }
 
                     if (int.TryParse(this.txt_Outstanding.Text.ToString(), out intvalue) == false)
                     {
                         output = dbg.kwRDdfXfFS(19044);
-                        result = output;
-                        return result;
+                        return output;
                     }
                     // The deposit box is read-only and filled by calculate_deposit_amount. It
                     // still has to parse here, because its text is later converted with
@@ -1783,38 +1778,33 @@ namespace SchoolFeeSoftware
                         if (feeamount == 0)
                         {
                             output = dbg.kwRDdfXfFS(19088);
-                            result = output;
-                            return result;
+                            return output;
                         }
                         else if (feeamount < 0)
                         {
                             output = dbg.kwRDdfXfFS(19586);
-                            result = output;
-                            return result;
+                            return output;
                         }
 
                         int discountamount = Convert.ToInt32(this.txt_Discount.Text.ToString());
                         if (discountamount < 0)
                         {
                             output = dbg.kwRDdfXfFS(19508);
-                            result = output;
-                            return result;
+                            return output;
                         }
 
                         int outstandingamount = Convert.ToInt32(this.txt_Outstanding.Text.ToString());
                         if (outstandingamount < 0)
                         {
                             output = dbg.kwRDdfXfFS(19442);
-                            result = output;
-                            return result;
+                            return output;
                         }
 
                         int actualDeposits = Convert.ToInt32(this.txt_ActualDeposit.Text.ToString());
                         if (actualDeposits < 0)
                         {
                             output = dbg.kwRDdfXfFS(19144);
-                            result = output;
-                            return result;
+                            return output;
                         }
 
                         // The deposit must equal fee minus discount plus outstanding, the same
@@ -1824,8 +1814,7 @@ namespace SchoolFeeSoftware
                         if (actualDeposits != (feeamount - discountamount + outstandingamount))
                         {
                             output = dbg.kwRDdfXfFS(19220);
-                            result = output;
-                            return result;
+                            return output;
                         }
 
                         // The towards date may not fall before the deposit date. Both pickers
@@ -1834,15 +1823,13 @@ namespace SchoolFeeSoftware
                         if (this.dtp_towards.Value < this.dtp_deposit_date.Value)
                         {
                             output = dbg.kwRDdfXfFS(19334);
-                            result = output;
-                            return result;
+                            return output;
                         }
                     }
                     else
                     {
                         output = dbg.kwRDdfXfFS(19650);
-                        result = output;
-                        return result;
+                        return output;
                     }
                 }
                 else
@@ -1850,14 +1837,12 @@ namespace SchoolFeeSoftware
                     output = dbg.kwRDdfXfFS(19704);
                 }
 
-                result = output;
-                return result;
+                return output;
             }
             catch (Exception exce)
             {
                 output = dbg.kwRDdfXfFS(19782) + exce.Message;
-                result = output;
-                return result;
+                return output;
             }
         }
     }
