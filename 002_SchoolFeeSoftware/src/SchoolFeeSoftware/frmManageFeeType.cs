@@ -70,8 +70,7 @@ namespace SchoolFeeSoftware
                     {
                         string rowFeeType = dataGridView_FeeTypes.Rows[i].Cells["fee_type"].Value.ToString();
                         int rowStatus = Convert.ToInt32(dataGridView_FeeTypes.Rows[i].Cells["fee_type_status"].Value.ToString());
-                        if 
-                            (rowFeeType.ToUpper() == feeType.ToUpper() && rowStatus == status)
+                        if (rowFeeType.ToUpper() == feeType.ToUpper() && rowStatus == status)
                         {
                             exists = true;
                             messageBox.Show("Fee type (" + feeType + ") has already been added. Please check.");
@@ -79,14 +78,12 @@ namespace SchoolFeeSoftware
                             break;
                         }
                     }
-                    if 
-                        (!exists)
+                    if (!exists)
                     {
                         // A non-empty string returned from the database call is treated as an
                         // error message. An empty string means success.
                         string result = database.InsertFeeType(feeType, status);
-                        if 
-                            (!string.IsNullOrWhiteSpace(result))
+                        if (!string.IsNullOrWhiteSpace(result))
                         {
                             messageBox.Show(result);
                             messageBox.ShowDialog();
@@ -144,8 +141,7 @@ namespace SchoolFeeSoftware
                             break;
                         }
                     }
-                    if 
-                        (isUnlinked)
+                    if (isUnlinked)
                     {
                         string result = "";
                         // Rows are deleted one by one. The first non-empty result stops the loop,
@@ -154,12 +150,10 @@ namespace SchoolFeeSoftware
                         {
                             int deleteId = Convert.ToInt32(selectedRows[j].Cells["id"].Value.ToString());
                             result = database.DeleteFeeType(deleteId);
-                            if
-                                (!string.IsNullOrWhiteSpace(result)) { break; }
+                            if (!string.IsNullOrWhiteSpace(result)) { break; }
                             else { continue; }
                         }
-                        if 
-                            (string.IsNullOrWhiteSpace(result))
+                        if (string.IsNullOrWhiteSpace(result))
                         {
                             messageBox.Show("Fee type deleted from database/storage.");
                             messageBox.ShowDialog();
@@ -201,8 +195,7 @@ namespace SchoolFeeSoftware
                     messageBox.Show("Please select a fee type to modify.");
                     messageBox.ShowDialog();
                 }
-                else if 
-                    (dataGridView_FeeTypes.SelectedRows.Count > 1)
+                else if (dataGridView_FeeTypes.SelectedRows.Count > 1)
                 {
                     messageBox.Show("Please select only one fee type to modify.");
                     messageBox.ShowDialog();
@@ -243,12 +236,10 @@ namespace SchoolFeeSoftware
                                 break;
                             }
                         }
-                        if
-                            (!exists)
+                        if (!exists)
                         {
                             string result = database.UpdateFeeType(id, newFeeType, newStatus);
-                            if
-                                (!string.IsNullOrWhiteSpace(result))
+                            if (!string.IsNullOrWhiteSpace(result))
                             {
                                 messageBox.Show(result);
                                 messageBox.ShowDialog();
@@ -319,8 +310,7 @@ namespace SchoolFeeSoftware
         /// </summary>
         private void dataGridView_FeeTypes_SelectionChanged(object sender, EventArgs e)
         {
-            if
-                (isLoaded)
+            if (isLoaded)
             {
                 if (dataGridView_FeeTypes.SelectedRows != null && dataGridView_FeeTypes.SelectedRows.Count > 0)
                 {
@@ -371,8 +361,7 @@ namespace SchoolFeeSoftware
             isLoaded = false;
             database = new SqliteDatabase();
             string result = database.OpenConnection();
-            if 
-                (string.IsNullOrWhiteSpace(result))
+            if (string.IsNullOrWhiteSpace(result))
             {
                 ArrangeControls();
                 LoadFeeTypeData();
