@@ -399,10 +399,10 @@ namespace SchoolFeeSoftware
                 // being queried per row.
                 DataTable dt_typetable = this.DBClass.LoadPaymentModes();
 
-                int convertible_type_id = 0;
+                int fee_type_id = 0;
                 foreach (DataRow dbRow in dbTable.Rows)
                 {
-                    convertible_type_id = Convert.ToInt32(dbRow[dbg.kwRDdfXfFS(16916)].ToString());
+                    fee_type_id = Convert.ToInt32(dbRow[dbg.kwRDdfXfFS(16916)].ToString());
 
                     // Format the date values from database  
                     DateTime depositdate = DateTime.ParseExact(dbRow[dbg.kwRDdfXfFS(16942)].ToString(),
@@ -415,7 +415,7 @@ namespace SchoolFeeSoftware
 
                     // The filter appends the type id to a fixed expression. When no payment-mode
                     // row matches, the added name and flag columns stay empty for that deposit.
-                    DataRow[] matchtype = dt_typetable.Select(dbg.kwRDdfXfFS(11692) + convertible_type_id);
+                    DataRow[] matchtype = dt_typetable.Select(dbg.kwRDdfXfFS(11692) + fee_type_id);
                     if (matchtype.Count() > 0)
                     {
                         dbRow[dbg.kwRDdfXfFS(8526)] = matchtype[0][dbg.kwRDdfXfFS(8526)].ToString();
@@ -537,7 +537,7 @@ namespace SchoolFeeSoftware
                     int school_code = Convert.ToInt32(this.parent_form_selected_rows[0]
                         .Cells[dbg.kwRDdfXfFS(11672)].Value.ToString());
 
-                    int convertible_type_id = Convert.ToInt32(this.cmb_payment_method.SelectedValue.ToString());
+                    int fee_type_id = Convert.ToInt32(this.cmb_payment_method.SelectedValue.ToString());
                     int feeamount = Convert.ToInt32(this.txt_FeeAmount.Text.ToString().Trim());
                     int discountamount = Convert.ToInt32(this.txt_Discount.Text.ToString().Trim());
                     int outstandingamount = Convert.ToInt32(this.txt_Outstanding.Text.ToString().Trim());
@@ -549,7 +549,7 @@ namespace SchoolFeeSoftware
                     string toward_date = this.dtp_towards.Text.ToString();
                     string remarks = this.txt_fee_Remarks.Text.ToString().Trim();
 
-                    string output = this.DBClass.InsertFeeDeposit(student_id, school_code, convertible_type_id, feeamount,
+                    string output = this.DBClass.InsertFeeDeposit(student_id, school_code, fee_type_id, feeamount,
                         discountamount, outstandingamount, actualdeposits, deposit_date, toward_date, remarks);
                     // A non-empty result from the insert is treated as an error message. The
                     // fields are kept so the entry can be corrected.

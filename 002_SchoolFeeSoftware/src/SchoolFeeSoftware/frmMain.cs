@@ -173,14 +173,14 @@ namespace SchoolFeeSoftware
             // clears the selection.
             if (c_index_changed)
             {
-                List<int> keep_me_here = new List<int>();
+                List<int> selected_indexes = new List<int>();
                 for (int i = 0; i < data_grid.SelectedRows.Count; i++)
                 {
-                    keep_me_here.Add(data_grid.SelectedRows[i].Index);
+                    selected_indexes.Add(data_grid.SelectedRows[i].Index);
                 }
 
                 class_id = Convert.ToInt32(c_box.SelectedValue.ToString());
-                ReloadData(keep_me_here);
+                ReloadData(selected_indexes);
             }
         }
 
@@ -189,10 +189,10 @@ namespace SchoolFeeSoftware
             if (c_index_changed)
             {
                 int c;
-                var index = f_box.Text.ToString();
+                var search_by = f_box.Text.ToString();
                 // Mirrors the All and Balance branches of ApplyFilter; other choices wait for
                 // Enter in filter_text.
-                if(index == "All")
+                if(search_by == "All")
                 {
                     dt_all_fees.DefaultView.RowFilter = string.Format("new_amount > {0}", 1);
                     filter_text.Text = "";
@@ -201,7 +201,7 @@ namespace SchoolFeeSoftware
                     c = data_grid.Rows.Count;
                     total_labl.Text = "Total Rows: " + c.ToString();
                 }
-                if(index == "Balance")
+                if(search_by == "Balance")
                 {
                     dt_all_fees.DefaultView.RowFilter = string.Format("new_amount > {0}", 0);
                     filter_text.Text = "";
@@ -221,8 +221,8 @@ namespace SchoolFeeSoftware
                 dt.Columns.Add("new_days_beyond", Type.GetType("System.DateTime"));
                 dt.Columns["new_days_beyond"].AllowDBNull = true;
 
-                System.Data.DataTable new_dt = database.LoadClasses();
-                System.Data.DataTable dt_class = database.LoadFeeDueDates();
+                System.Data.DataTable dt_classes = database.LoadClasses();
+                System.Data.DataTable dt_due_dates = database.LoadFeeDueDates();
 
                 int class_level = 0;
                 int fees_type = 0;
@@ -236,7 +236,7 @@ namespace SchoolFeeSoftware
 
                     // cls_id is matched against the id column of LoadClasses; when nothing
                     // matches, fees_amount stays unset for this row.
-                    System.Data.DataRow[] result = new_dt.Select("id = " + class_level);
+                    System.Data.DataRow[] result = dt_classes.Select("id = " + class_level);
                     if (result.Count() > 0)
                     {
                         r["fees_amount"] = result[0]["amount"].ToString();
@@ -255,7 +255,7 @@ namespace SchoolFeeSoftware
                     {
                         // The lookup uses the class_id field (the class chosen in c_box), not this
                         // row's cls_id, so every row is matched against the selected class.
-                        System.Data.DataRow[] result_2 = dt_class.Select("fee_type = " + fees_type + " and class_id = " + Convert.ToInt32(class_id));
+                        System.Data.DataRow[] result_2 = dt_due_dates.Select("fee_type = " + fees_type + " and class_id = " + class_id);
                         if (result_2.Count() > 0)
                         {
                             var db_last_date = result_2[0]["days_before_la"].ToString();
@@ -793,8 +793,8 @@ namespace SchoolFeeSoftware
             c_index_changed = false;
             try
             {
-                System.Data.DataTable all_c = database.LoadClassList();
-                c_box.DataSource = all_c;
+                System.Data.DataTable dt_classes = database.LoadClassList();
+                c_box.DataSource = dt_classes;
                 c_box.DisplayMember = "class_name";
                 c_box.ValueMember = "new_id";
                 // SelectedValue is null when the class list is empty; class_id then keeps its
@@ -1039,53 +1039,53 @@ namespace SchoolFeeSoftware
         {
             try
             {
-                var index = f_box.Text.ToString();
-                if (string.IsNullOrWhiteSpace(index))
+                var search_by = f_box.Text.ToString();
+                if (string.IsNullOrWhiteSpace(search_by))
                     return;
                 var search = filter_text.Text.ToString();
                 // An empty search leaves the current filter unchanged for every field except All
                 // and Balance, which need no text.
-                if (string.IsNullOrWhiteSpace(search) && index != "All" && index != "Balance")
+                if (string.IsNullOrWhiteSpace(search) && search_by != "All" && search_by != "Balance")
                     return;
                 // RowFilter literals are quoted with single quotes, so each quote in the search
                 // text is doubled to keep it inside the literal.
                 var safe_search = search.Replace("'", "''");
 
-                if (index == "Admission Number")
+                if (search_by == "Admission Number")
                 {
                     dt_all_fees.DefaultView.RowFilter = string.Format("fees_amount = '{0}' and new_amount > {1}", safe_search, 1);
                 }
-                if (index == "Fee Type")
+                if (search_by == "Fee Type")
                 {
                     dt_all_fees.DefaultView.RowFilter = string.Format("amount = '{0}' and new_amount > {1}", safe_search, 1);
                 }
-                if (index == "Payment Status")
+                if (search_by == "Payment Status")
                 {
                     dt_all_fees.DefaultView.RowFilter = string.Format("pmt_status = '{0}' and new_amount > {1}", safe_search, 1);
                 }
-                if (index == "Student Name")
+                if (search_by == "Student Name")
                 {
                     dt_all_fees.DefaultView.RowFilter = string.Format("stud_name = '{0}' and new_amount > {1}", safe_search, 1);
                 }
-                if (index == "Inv. Date")
+                if (search_by == "Inv. Date")
                 {
                     dt_all_fees.DefaultView.RowFilter = string.Format("new_payment_date = '{0}' and new_amount > {1}", safe_search, 1);
                 }
-                if (index == "Amount")
+                if (search_by == "Amount")
                 {
                     dt_all_fees.DefaultView.RowFilter = string.Format("new_amount = '{0}' and new_amount > {1}", safe_search, 1);
                 }
-                if (index == "Class")
+                if (search_by == "Class")
                 {
                     dt_all_fees.DefaultView.RowFilter = string.Format("class_name = '{0}' and new_amount > {1}", safe_search, 1);
                 }
                 // All and Balance clear the search box because they ignore it.
-                if (index == "All")
+                if (search_by == "All")
                 {
                     dt_all_fees.DefaultView.RowFilter = string.Format("new_amount > {0}", 1 );
                     filter_text.Text = "";
                 }
-                if (index == "Balance")
+                if (search_by == "Balance")
                 {
                     dt_all_fees.DefaultView.RowFilter = string.Format("new_amount > {0}", 0);
                     filter_text.Text = "";
