@@ -81,16 +81,16 @@ namespace mivaVan
         };
 
         /// <summary>
-        /// Horizontal and Vertical take their values from LinearGradientMode, and 2 and 3 equal its
-        /// diagonal values, so 0 to 3 can be cast to LinearGradientMode when painting. 4 and 5 are
-        /// outside that range and must be handled before the cast.
+        /// Horizontal, Vertical and the two diagonals take their values from LinearGradientMode, so
+        /// 0 to 3 can be cast to LinearGradientMode when painting. 4 and 5 are outside that range
+        /// and must be handled before the cast.
         /// </summary>
         public enum KarBoxGradientMode
         {
             Yok = 5,
             CizgiliSitil = 4,
-            BackwardDiagonal = 3,
-            ForwardDiagonal = 2,
+            BackwardDiagonal = (int)LinearGradientMode.BackwardDiagonal,
+            ForwardDiagonal = (int)LinearGradientMode.ForwardDiagonal,
             Horizontal = (int)LinearGradientMode.Horizontal,
             Vertical = (int)LinearGradientMode.Vertical,
         }

@@ -65,8 +65,8 @@ namespace mivaVan
             // Raises KeyPress first, so a form's own handlers run for every key.
             base.OnKeyPress(e);
 
-            // 8 is backspace. It is let through so digits can be deleted.
-            if (e.KeyChar == 8)
+            // Backspace is let through so digits can be deleted.
+            if (e.KeyChar == (char)Keys.Back)
                 return;
 
             // Any other character outside 0-9 is rejected, including a sign or a decimal
